@@ -1,0 +1,680 @@
+using Interop.Office.Core;
+#region using...
+using System;
+using System.ComponentModel;
+using System.Collections;
+using System.Collections.Specialized;
+using System.IO;
+using System.Data;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using System.Management;
+using SolidWorks.Interop.sldworks;
+using SolidWorks.Interop.swconst;
+#endregion
+using Solid = SolidWorks.Interop.sldworks;
+
+namespace Interop.Office.Core
+{
+    internal class TNInfoWeb
+    {
+        internal string strFullPath = "";
+        internal string strNodePath = "";
+        internal TreeNode tn = null;
+        internal ArrayList arFiles = null;
+        internal static string strBasePath = "";
+        internal int CompID = 0;
+        private int imxid = 0;                 //MXID 在sqlserver数据中的
+        internal DataTable dtListdat = null;
+
+
+        internal TNInfoWeb(TreeNode nd)
+        {
+            tn = nd;
+            TreeNode tmpNode = nd;
+            if (tmpNode != null)
+            {
+                string str = "";
+                if ((tmpNode.ImageIndex != 4) && (tmpNode.ImageIndex != 5) && (tmpNode.ImageIndex != 6))
+                { str = tmpNode.Name + "\\"; }
+
+                while (tmpNode.Parent != null)
+                {
+                    tmpNode = tmpNode.Parent;
+                    str = tmpNode.Name + "\\" + str;
+                }
+                strNodePath = str;
+
+
+                if (tn.ToolTipText != null)
+                {
+                    string stmp = tn.ToolTipText;
+                    if (stmp.StartsWith("CompID:"))
+                    {
+                        //属性名叫 CompID 公司的ID                  
+                        stmp = stmp.Substring(stmp.IndexOf(':') + 1);
+                        CompID = Convert.ToInt32(stmp);
+                    }
+                    else if (stmp.StartsWith("MXID:"))
+                    {
+                        stmp = stmp.Substring(stmp.IndexOf(':') + 1);
+                        MXID = Convert.ToInt32(stmp);
+                    }
+                }
+
+            }
+
+
+            strFullPath = strBasePath + strNodePath;
+        }
+
+        internal string typeName
+        {
+            get
+            {
+                string[] ss = strNodePath.Split(new char[] { '\\' });
+                if (ss.Length >= 1)
+                {
+                    return ss[0];
+                }
+                else { return ""; }
+
+            }
+        }
+
+        internal string compName //公司名称，
+        {
+            get
+            {
+                string[] ss = strNodePath.Split(new char[] { '\\' });
+                if (ss.Length > 1)
+                {
+                    return ss[1];
+                }
+                else { return ""; }
+
+            }
+        }
+
+        internal string compFullPath
+        {
+            get
+            {
+                string strCompFullPath = strFullPath;
+                int itmp = strCompFullPath.ToLower().IndexOf("\\md_b");
+                if (itmp >= 0)
+                {
+                    strCompFullPath = strCompFullPath.Remove(itmp + 1);
+                }
+                else//如果没找的_，这种情况是不可能出现的
+                {
+                    string[] ss = strNodePath.Split(new char[] { '\\' });
+                    if (ss.Length > 1)
+                    {
+                        strCompFullPath = strBasePath + ss[0] + "\\" + ss[1] + "\\";
+                    }
+                    else { strCompFullPath = ""; }
+
+                }
+
+                return strCompFullPath;
+            }
+
+        }
+        internal TreeNode compNode
+        {
+            get
+            {
+                TreeNode tmpNode = tn;
+                while (tmpNode.ImageIndex != 7)//公司
+                {
+                    tmpNode = tmpNode.Parent;
+                    if (tmpNode == null) return null;
+                }
+
+                if (tmpNode.ImageIndex == 7)//公司
+                {
+                    return tmpNode;
+                }
+                return null;
+
+            }
+        }
+
+        internal int MXID
+        {
+            get
+            {
+                return imxid;
+            }
+            set
+            {
+                tn.ToolTipText = "MXID:" + value.ToString();
+                imxid = value;
+            }
+        }
+
+
+        internal bool bIsCompany
+        {
+            get
+            { return (tn.ImageIndex == 7); }
+        }
+        internal bool bIsType
+        {
+            get
+            { return (tn.ImageIndex >= 10 && tn.ImageIndex <= 40); }//介绍是10~29，但产品册是37
+        }
+        internal bool bIsFolder
+        {
+            get
+            { return (tn.ImageIndex < 3); }
+        }
+
+        internal bool bIsDDD
+        {
+            get
+            {
+                string sname = tn.Name.ToLower();
+                //两种可能 一种生成的模板名字是ddd，另一种是生产的模板是 1000_ddd.SLDPRT ，由于参考产品结点下有1000\1000_BA_6.SLDPRT，
+                //但这种情况极少，所以要判断上_   ，注意SQL的通配符也是_
+                return ((sname.IndexOf("ddd") != -1) && (sname.IndexOf("_") != -1));
+            }
+        }
+
+        internal bool bIsFile
+        {
+            get
+            { return (tn.ImageIndex >= 3 && tn.ImageIndex <= 6); }
+        }
+
+
+        internal bool bIsAsmOrPart
+        {
+            get
+            { return ((tn.ImageIndex == 5) || (tn.ImageIndex == 6)); }
+        }
+        internal bool bIsAsm
+        {
+            get
+            { return ((tn.ImageIndex == 6)); }
+        }
+        internal bool bIsPart
+        {
+            get
+            { return ((tn.ImageIndex == 5)); }
+        }
+        internal bool bIsDat
+        {
+            get
+            { return ((tn.ImageIndex == 4)); }
+        }
+        internal bool bIsTemplt
+        {
+            get
+            { return ((tn.ImageIndex == 3)); }
+        }
+
+        internal string strPicName
+        {
+            get
+            {
+                if (bIsAsmOrPart)
+                {
+                    return tn.Name + ".jpg";
+                }
+                else if (bIsCompany)
+                {
+                    return "logo.jpg";
+                }
+                else if (bIsFile)
+                {
+                    return "Picture.jpg";
+                }
+                else if (bIsDDD)//ddd
+                {
+                    return "Picture.jpg";
+                }
+                else if (bIsFolder)
+                {
+                    return "~PicFolder.jpg";
+                }
+                else { return ""; }
+            }
+        }
+        internal string strIMGName
+        {
+            get
+            {
+                if (bIsAsmOrPart)
+                {
+                    return "IMG_" + tn.Text;
+                }
+                else { return "IMG"; }
+            }
+        }
+        //不管是模板dat，装配体或传动件，执行命令时都是在零件图过模板中添加
+        internal string strTbdat
+        {
+            get
+            {
+                if (bIsDat)
+                { return strFullPath + tn.Name; }
+                else if (bIsTemplt)
+                { return strFullPath + "tb.dat"; }
+                else if (bIsAsmOrPart)
+                { return strFullPath + tn.Name + ".tb.dat"; }
+                else { return ""; }
+            }
+        }
+
+        internal string strDotdat
+        {
+            get
+            {
+                if (bIsTemplt || bIsDat)
+                { return strFullPath + "dot.dat"; }
+                else if (bIsAsmOrPart)
+                { return strFullPath + tn.Name + ".dot.dat"; }
+                else { return ""; }
+            }
+        }
+
+        internal string strDescA
+        {
+            get
+            {
+                return strFullPath + strDescAOnlyName;
+            }
+        }
+        internal string strDescAOnlyName
+        {
+            get
+            {
+                if (bIsAsmOrPart || bIsDat)
+                {
+                    return tn.Name + ".htm";
+                }
+                else
+                {
+                    return "descA.htm";
+                }
+            }
+        }
+
+        internal string strSldFullName
+        {
+            get
+            {
+                if (bIsDat || bIsTemplt)
+                { return strFullPath + "dot.prtdot"; }
+                else if (bIsFile)
+                {
+                    return strFullPath + tn.Name;
+                }
+                else { return ""; }
+            }
+        }
+        internal string strSldOnlyName
+        {
+            get
+            {
+                if (bIsDat || bIsTemplt)
+                { return "dot.prtdot"; }
+                else if (bIsFile)
+                {
+                    return tn.Name;
+                }
+                else { return ""; }
+            }
+
+        }
+
+        //取得List.Dat中的相应列值，并用半角逗号分开
+        internal string getListItems(string colName, string strArea)//strArea可以是:"②③"，“②～③”，“②”都表示大于等于2和小于等于3
+        {
+            if (dtListdat == null)
+            {
+                string cDatFile = strTbdat.ToLower().Replace("tb.dat", "list.dat");
+                if (File.Exists(cDatFile))
+                {
+                    backMethod bm = new backMethod();
+                    bool bResult = false;
+                    dtListdat = bm.readDatFileToTB(cDatFile, ref bResult);
+                }
+                else
+                {
+                    return "";
+                }
+
+            }
+
+            string tmpstr = "";
+            float tmpV1, tmpV2;
+            tmpV1 = 0; tmpV2 = 10000;
+            try
+            {
+                string[] ss = strArea.Split(new char[] { '~' });
+                if (ss.Length >= 1 && ss[0].Length > 0) tmpV1 = Convert.ToSingle(ss[0]);
+                if (ss.Length >= 2 && ss[1].Length > 0) tmpV2 = Convert.ToSingle(ss[1]);
+                if (dtListdat.Columns.Contains(colName))
+                {
+
+                    foreach (DataRow dr in dtListdat.Rows)
+                    {
+                        string s1 = dr[colName].ToString().Trim();
+                        if (s1.Length > 0)
+                        {
+                            float tmpValue = Convert.ToSingle(s1);
+                            if (tmpValue >= tmpV1 && tmpValue <= tmpV2)
+                            {
+                                tmpstr = tmpstr + s1 + ",";
+                            }
+                        }
+
+                    }
+
+
+
+                }
+            }
+            catch
+            {
+                if (PSetUp.bIsMD || PSetUp.bIsManager) StringOperate.Alert("管理员提示：读取下拉列表值出错，因为所给的范围有误！");
+            }
+
+            return tmpstr.TrimEnd(new char[] { ',', '，' });
+
+
+        }
+     
+
+    }
+
+
+
+    internal class AllMethod
+    {
+
+
+
+        internal void LoadTreeNode(ref TreeView tv)
+        {
+
+        }
+    }
+
+
+    class AddPartToAssembly
+    {
+
+        internal AddPartToAssembly()
+        {
+        }
+
+
+        //将零件添加到装配体的方法
+        internal void AddPartToAssem(
+            ref ModelDoc2 swModel,      //这个Model就是装配体
+            ref ModelDoc2 Part,         //这个model就是零件
+            System.Windows.Forms.Control control,
+            double[] dbArr, SolidWorks.Interop.sldworks.Entity ent1)
+        {
+
+            if (Part == null)
+            {
+                StringOperate.Alert("新建零件失败!无法将零件插入到装配体!");
+                return;
+            }
+            if (AllData.iSwApp == null) return;
+
+            if (swModel == null || swModel.GetType() != (int)swDocumentTypes_e.swDocASSEMBLY)
+            {
+                return;
+            }
+
+            int errs = 0;
+            int warns = 0;
+            bool res = Part.Save3((int)swSaveAsOptions_e.swSaveAsOptions_Copy, ref errs, ref warns);
+            if (!res)
+            {
+                return;
+            }
+
+            AssemblyDoc Assem = (AssemblyDoc)swModel;
+            AllData.iSwApp.ActivateDoc(swModel.GetTitle());
+            Component2 bg;
+            if (ent1 == null)
+            {
+                int icount = Assem.GetComponentCount(true);
+                DataObject data = new DataObject();
+                StringCollection strFiles = new StringCollection();
+                strFiles.Add(Part.GetPathName());
+                data.SetFileDropList(strFiles);
+                control.DoDragDrop(data, DragDropEffects.All);
+
+                int icount2 = Assem.GetComponentCount(true);
+                if (icount2 != icount)
+                {
+                    AllData.iSwApp.CloseDoc(Part.GetTitle());
+                    return;
+                }
+            }
+
+            if (ent1 == null) dbArr = GetTopLeftPointModelSpace(swModel);
+
+            bg = Assem.IAddComponent3((Part).GetPathName(), dbArr[0], dbArr[1], dbArr[2]);
+
+            if (bg != null)//添加成功
+            {
+                if (ent1 != null)
+                {
+                    SolidWorks.Interop.sldworks.Entity ent2 = SelectFaceByName(bg);
+                    if (ent2 != null)//添加成功即取到传动件上顶面
+                    {
+                        (swModel).ClearSelection2(true);
+
+                        ent1.Select4(false, null);
+                        ent2.Select4(true, null);
+                        SolidWorks.Interop.sldworks.Mate2 swMate = default(SolidWorks.Interop.sldworks.Mate2);
+
+                        swMate = (SolidWorks.Interop.sldworks.Mate2)Assem.AddMate3(
+                            (int)swMateType_e.swMateCONCENTRIC,
+                            (int)swMateAlign_e.swMateAlignANTI_ALIGNED, false, 0d, 0d, 0d, 0d, 0d, 0d, 0d, 0d, false, out errs);
+
+                    }
+
+                }
+                (swModel).ClearSelection2(true);
+                bg.Select3(false, null);
+            }
+            AllData.iSwApp.CloseDoc(Part.GetTitle());
+            AllData.iSwApp.ActivateDoc(swModel.GetTitle());
+        }
+
+        internal SolidWorks.Interop.sldworks.Entity SelectFaceByName(SolidWorks.Interop.sldworks.Component2 swComp)
+
+        {
+            SolidWorks.Interop.sldworks.ModelDoc2 swDoc = (SolidWorks.Interop.sldworks.ModelDoc2)swComp.GetModelDoc2();
+
+            SolidWorks.Interop.sldworks.Entity ent = null;
+            try
+            {
+                object[] vBodyArr = (object[])swComp.GetBodies2((int)SolidWorks.Interop.swconst.swBodyType_e.swSolidBody);
+                if (vBodyArr == null) return null;
+                foreach (SolidWorks.Interop.sldworks.Body2 body in vBodyArr)
+                {
+                    for (SolidWorks.Interop.sldworks.Face2 face = (SolidWorks.Interop.sldworks.Face2)body.GetFirstFace(); face != null; face = face.GetNextFace() as SolidWorks.Interop.sldworks.Face2)
+                    {
+                        string name = swDoc.GetEntityName(face);
+                        if (name.EndsWith("face2"))
+                        {
+                            SolidWorks.Interop.sldworks.Entity ent1 = (SolidWorks.Interop.sldworks.Entity)face;
+                            ent = ent1.GetSafeEntity();
+                            break;
+                        }
+                    }
+                    if (ent == null)
+                    {
+                        object[] vEdge = (object[])body.GetEdges();
+                        foreach (object obj1 in vEdge)
+                        {
+                            SolidWorks.Interop.sldworks.Edge line = (SolidWorks.Interop.sldworks.Edge)obj1;
+                            string name = swDoc.GetEntityName(line);
+                            if (name.EndsWith("line2"))
+                            {
+                                SolidWorks.Interop.sldworks.Entity ent1 = (SolidWorks.Interop.sldworks.Entity)line;
+                                ent = ent1.GetSafeEntity();
+                                break;
+                            }
+                        }
+                    }
+
+
+
+
+                }
+
+            }
+            catch (System.Exception)
+            {
+            }
+            return ent;
+        }
+
+
+        internal SolidWorks.Interop.sldworks.Entity SelectFaceByName(SolidWorks.Interop.sldworks.ModelDoc2 swDoc)
+        {
+            SolidWorks.Interop.sldworks.Entity ent = null;
+            try
+            {
+                SolidWorks.Interop.sldworks.PartDoc swPart = (SolidWorks.Interop.sldworks.PartDoc)swDoc;
+                object[] vBodyArr = (object[])swPart.GetBodies2((int)SolidWorks.Interop.swconst.swBodyType_e.swSolidBody, false);
+                if (vBodyArr == null) return null;
+                foreach (SolidWorks.Interop.sldworks.Body2 body in vBodyArr)
+                {
+                    for (SolidWorks.Interop.sldworks.Face2 face = (SolidWorks.Interop.sldworks.Face2)body.GetFirstFace(); face != null; face = face.GetNextFace() as SolidWorks.Interop.sldworks.Face2)
+                    {
+                        string name = swDoc.GetEntityName(face);
+                        if (name.EndsWith("face2"))
+                        {
+                            SolidWorks.Interop.sldworks.Entity ent1 = (SolidWorks.Interop.sldworks.Entity)face;
+                            ent = ent1.GetSafeEntity();
+                            break;
+                        }
+                    }
+                    if (ent == null)
+                    {
+                        object[] vEdge = (object[])body.GetEdges();
+                        foreach (object obj1 in vEdge)
+                        {
+                            SolidWorks.Interop.sldworks.Edge line = (SolidWorks.Interop.sldworks.Edge)obj1;
+                            string name = swDoc.GetEntityName(line);
+                            if (name.EndsWith("line2"))
+                            {
+                                SolidWorks.Interop.sldworks.Entity ent1 = (SolidWorks.Interop.sldworks.Entity)line;
+                                ent = ent1.GetSafeEntity();
+                                break;
+                            }
+                        }
+                    }
+
+
+
+
+                }
+
+            }
+            catch (System.Exception)
+            {
+            }
+            return ent;
+        }
+
+
+
+        internal void AddPartToAssem(ref ModelDoc2 Assem, ref ModelDoc2 Part)
+        {
+        }
+
+
+
+
+        //------ModelToScreenSpace-------
+
+        internal double[] GetTopLeftPointModelSpace(ModelDoc2 Assem)
+        {
+            AssemblyDoc asmDoc = (AssemblyDoc)Assem;
+            double[] boxArr = (double[])asmDoc.GetBox((int)swBoundingBoxOptions_e.swBoundingBoxIncludeSketches);
+
+            double x1 = boxArr[0];
+            double y1 = boxArr[1];
+            double z1 = boxArr[2];
+
+            double x2 = boxArr[3];
+            double y2 = boxArr[4];
+            double z2 = boxArr[5];
+
+            double dx = x2 - x1;
+            double dy = y2 - y1;
+            double dz = z2 - z1;
+
+            //这是八个顶点
+            ArrayList pointArr = new ArrayList();
+            pointArr.Add(new double[] { x1, y1, z1 });
+            pointArr.Add(new double[] { x1, y1 + dy, z1 });
+            pointArr.Add(new double[] { x1, y1 + dy, z1 + dz });
+            pointArr.Add(new double[] { x1, y1, z1 + dz });
+
+            pointArr.Add(new double[] { x2, y2, z2 });
+            pointArr.Add(new double[] { x2, y2 - dy, z2 - dz });
+            pointArr.Add(new double[] { x2, y2, z2 - dz });
+            pointArr.Add(new double[] { x2, y2 - dy, z2 });
+
+
+            ArrayList tmpArr = new ArrayList();//用于保存生成的返回值
+
+            foreach (double[] arg in pointArr)
+            {
+                tmpArr.Add(ModelToScreenSpace(Assem, arg));
+            }
+
+
+            int ia = 100000;
+            int ib = 0;
+            for (int i = 0; i <= 5; i++)//判断到中心最近的点
+            {
+                int[] iArr = (int[])tmpArr[i];
+                int ix = iArr[0];
+                int iy = iArr[1];
+                int ic = Convert.ToInt32(Math.Sqrt(ix * ix + iy * iy));
+                if (ic < ia)
+                {
+                    ia = ic; ib = i;
+                }
+
+            }
+
+
+            //返回相对了的坐标值
+            return (double[])pointArr[ib];
+
+        }
+
+        internal int[] ModelToScreenSpace(ModelDoc2 Assem, double[] dbArr)
+        {
+            SolidWorks.Interop.sldworks.MathUtility swMathUtil = (SolidWorks.Interop.sldworks.MathUtility)AllData.iSwApp.GetMathUtility();
+            SolidWorks.Interop.sldworks.ModelView swModelView = (SolidWorks.Interop.sldworks.ModelView)Assem.GetFirstModelView();
+            SolidWorks.Interop.sldworks.MathTransform swTransfromPosition = swModelView.Transform;
+            SolidWorks.Interop.sldworks.MathPoint swPointPosition = (SolidWorks.Interop.sldworks.MathPoint)swMathUtil.CreatePoint(dbArr);
+            swPointPosition = (SolidWorks.Interop.sldworks.MathPoint)swPointPosition.MultiplyTransform(swTransfromPosition);
+
+            double[] vPointPositionScaled;
+            vPointPositionScaled = (double[])swPointPosition.ArrayData;
+            //这是当前的模型中placeVector的屏幕位置坐标
+            int[] xyzPositionArr = new int[3] { Convert.ToInt32(vPointPositionScaled[0]), Convert.ToInt32(vPointPositionScaled[1]), Convert.ToInt32(vPointPositionScaled[2]) };
+            return xyzPositionArr;
+        }
+
+    }
+}
