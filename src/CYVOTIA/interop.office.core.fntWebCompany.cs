@@ -5,6 +5,8 @@ using System.DirectoryServices;
 using Interop.Office.Core.my3dparts;
 using System.Data;
 using Md.Plugin;
+using Md.Plugin.Kernal;
+using PipeFittings.Tools;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;

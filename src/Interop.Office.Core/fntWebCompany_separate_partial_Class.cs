@@ -7,6 +7,7 @@ using System.Collections;
 using System.Web;
 using Md.Plugin.Kernal;
 using Md.Plugin.Manager;
+using PipeFittings.Tools;
 
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;

@@ -12,6 +12,7 @@ using System.Management;
 using System.Web;
 
 using Md.Plugin;
+using Md.Plugin.Kernal;
 
 using System.Diagnostics;
 

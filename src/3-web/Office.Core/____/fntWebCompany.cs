@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Collections;
 using Md.Plugin;
 using MDTV;
+using PipeFittings.Tools;
 
 namespace Interop.Office.Core
 {

@@ -48,7 +48,7 @@ namespace PipeFittings.Tools
             cplist.GenerateExecutable = false;
             cplist.GenerateInMemory = true;
             cplist.ReferencedAssemblies.Add("System.dll");
-            cplist.ReferencedAssemblies.Add("System.XML.dll");
+            cplist.ReferencedAssemblies.Add("System.Xml.dll");
             cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
             cplist.ReferencedAssemblies.Add("System.Data.dll");
             //编译代理类
@@ -95,7 +95,7 @@ namespace PipeFittings.Tools
             cplist.GenerateExecutable = false;
             cplist.GenerateInMemory = true;
             cplist.ReferencedAssemblies.Add("System.dll");
-            cplist.ReferencedAssemblies.Add("System.XML.dll");
+            cplist.ReferencedAssemblies.Add("System.Xml.dll");
             cplist.ReferencedAssemblies.Add("System.Web.Services.dll");
             cplist.ReferencedAssemblies.Add("System.Data.dll");
             //编译代理类

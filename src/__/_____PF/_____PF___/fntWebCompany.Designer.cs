@@ -1,3 +1,4 @@
+using PipeFittings.Tools;
 namespace Interop.Office.Core
 {
     partial class fntWebCompany : System.Windows.Forms.Form

@@ -1,0 +1,7 @@
+namespace ControlTemplates
+{
+    //齿轮的材料
+    internal class Material
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZFileType
+{
+    internal class UpdateExtension : Form
+    {
+        internal UpdateExtension(string strPath)
+        {
+            throw new NotImplementedException("UpdateExtension");
+        }
+    }
+}
