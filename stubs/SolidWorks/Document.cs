@@ -22,10 +22,12 @@
 //                            configuration and suppression state (swComponent<STATE>, e.g. Suppressed)
 //   mate:swMateCONCENTRIC|swMateAlignANTI_ALIGNED|上顶面|x-1/face2   a mate and the two entities
 //
-// Any other line is kept and written back after the known ones. A part has one solid body when it
-// has named faces or edges (its faces and edges are those lines), else none. Open/New read the file;
-// Save/SaveAs write it back with the current values. Geometry is not modelled: sketch, feature and
-// view calls are logged (see SldWorks.cs) and return a plain object as SolidWorks would.
+// Any other line is kept and written back after the known ones. A dimension has one value for all
+// configurations. A part has one solid body when it has named faces or edges (its faces and edges
+// are those lines), else none. OpenDoc/NewDocument read the file; Save/Save2/Save3/SaveAs4/
+// SaveAsSilent write it back with the current values. Geometry is not modelled: sketch and feature
+// calls are logged with their arguments (see SldWorks.cs) and return a plain object (or true) as
+// SolidWorks would; view calls (ShowNamedView2, ViewZoom*) do nothing.
 
 using System;
 using System.Collections.Generic;

@@ -195,7 +195,7 @@ namespace Interop.Office.Core
             //开始拷贝
             int iValidDir = dir1.FullName.Length;
 
-            string path3 = dir1.FullName.Remove(dir1.FullName.LastIndexOf('\\')) + "\\" + dir1.Name + "_New_" + DateTime.Now.Month + "." + DateTime.Now.Day + "." + DateTime.Now.Hour + "." + DateTime.Now.Minute;
+            string path3 = dir1.FullName.Remove(dir1.FullName.LastIndexOf(Path.DirectorySeparatorChar)) + "\\" + dir1.Name + "_New_" + DateTime.Now.Month + "." + DateTime.Now.Day + "." + DateTime.Now.Hour + "." + DateTime.Now.Minute;
 
             if (arNew.Count > 0)
             {
@@ -283,7 +283,7 @@ namespace Interop.Office.Core
 
                     if (value2 != null)
                     {
-                        if (fi.LastWriteTime == Convert.ToDateTime(value2))
+                        if (fi.LastWriteTime.ToString() == value2.ToString())
                         {
                             flagNew = false;
                         }
@@ -358,7 +358,7 @@ namespace Interop.Office.Core
             //开始移动
             int iValidDir = dir2.FullName.Length;
 
-            string path3 = dir2.FullName.Remove(dir2.FullName.LastIndexOf('\\')) + "\\" + dir2.Name + "_Del_" + DateTime.Now.Month + "." + DateTime.Now.Day + "." + DateTime.Now.Hour + "." + DateTime.Now.Minute;
+            string path3 = dir2.FullName.Remove(dir2.FullName.LastIndexOf(Path.DirectorySeparatorChar)) + "\\" + dir2.Name + "_Del_" + DateTime.Now.Month + "." + DateTime.Now.Day + "." + DateTime.Now.Hour + "." + DateTime.Now.Minute;
 
 
             if (arDel.Count > 0)
@@ -475,9 +475,9 @@ namespace Interop.Office.Core
                     }
                     else if (str.IndexOf('♂') > 0)
                     {//判断是不是文件
-                        if (str.IndexOf('\\') > 0)
+                        if (str.IndexOf(Path.DirectorySeparatorChar) > 0)
                         {
-                            curDir = str.Remove(str.LastIndexOf('\\') + 1);//获取最近处理的目录
+                            curDir = str.Remove(str.LastIndexOf(Path.DirectorySeparatorChar, str.IndexOf('♂')) + 1);//获取最近处理的目录
                         }
                         else
                         {
