@@ -1,5 +1,8 @@
 using System;
+using System.IO;
+using System.Net;
 using System.Windows.Forms;
+using Interop.Office.Core;
 
 namespace Md.Plugin.Manager
 {
@@ -15,12 +18,33 @@ namespace Md.Plugin.Manager
 
         internal bool hasconn(bool bAlert, Form owner)
         {
-            throw new NotImplementedException("Dbtool");
+            bool bReg = hasclose();
+            if (!bReg && bAlert)
+            {
+                MessageBox.Show(owner, "本机还没有注册，不能使用此功能！\r\n请把本机的机器码 " + strError.Text + " 发给迈迪公司注册。", "提示");
+            }
+            return bReg;
         }
 
+        //向注册服务询问本机的机器码是否已注册：服务回答 1 才是已注册，拒绝、没有回答或出错都是未注册
         internal bool hasclose()
         {
-            throw new NotImplementedException("Dbtool");
+            try
+            {
+                string url = new cfgInfo().getValue("RegUrl");
+                if (url.Length == 0) url = "http://www.partsportal.example/reg/check.aspx";
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url + "?code=" + strError.Text);
+                req.Timeout = 5000;
+                using (WebResponse res = req.GetResponse())
+                using (StreamReader sr = new StreamReader(res.GetResponseStream()))
+                {
+                    return sr.ReadToEnd().Trim() == "1";
+                }
+            }
+            catch
+            {
+                return false;
+            }
         }
     }
 }
