@@ -455,9 +455,9 @@ namespace Interop.Office.Core
                                     SolidWorksMethod swm4 = new SolidWorksMethod();
                                     double dVolumn = swm4.GetPartVolumn(Part, 5);
                                     double dWeight = dd * dVolumn;
+                                    dWeight /= (1000);
                                     if (PSetUp.bIsKg)
                                     {
-                                        dWeight /= (1000);
                                         dWeight /= (1000);
                                     }
                                     dWeight = Math.Round(dWeight, PSetUp.iDecimals);

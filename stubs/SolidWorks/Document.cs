@@ -15,6 +15,8 @@
 //   prop:材料=钢             a custom property of the document (configuration "")
 //   prop@默认:规格=M8        a custom property of configuration 默认
 //   material:普通碳钢        the part's material (one for the part); "material:NAME|DATABASE" also names its database
+//   volume:12000             the part's volume in mm³ (mass properties; 0 without it)
+//   density:7850             its density in kg/m³ (mass properties; 1000 without it, as SolidWorks without material)
 //   pref:swUnitsLinear=0     an integer document preference (swUserPreferenceIntegerValue_e name or number)
 //   toggle:198=true          a toggle preference
 //   suppressed:凸台-拉伸1    a suppressed feature
@@ -53,6 +55,8 @@ namespace SolidWorks.Interop.sldworks
         internal readonly List<PropertyEntry> Props = new List<PropertyEntry>();
         internal string Material = "";
         internal string MaterialDatabase = "";
+        internal double Volume;
+        internal double Density = 1000;
         internal readonly SortedDictionary<int, int> IntPrefs = new SortedDictionary<int, int>();
         internal readonly SortedDictionary<int, bool> Toggles = new SortedDictionary<int, bool>();
         internal readonly List<string> Suppressed = new List<string>();
@@ -151,6 +155,8 @@ namespace SolidWorks.Interop.sldworks
                         MaterialDatabase = bar < 0 ? "" : rest.Substring(bar + 1);
                         return true;
                     }
+                case "volume": return double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out Volume);
+                case "density": return double.TryParse(rest, NumberStyles.Float, CultureInfo.InvariantCulture, out Density);
                 case "pref":
                     {
                         eq = rest.IndexOf('=');
@@ -235,6 +241,8 @@ namespace SolidWorks.Interop.sldworks
             if (Configs.Count > 0 && ActiveConfig != Configs[0]) o.Add("active:" + ActiveConfig);
             foreach (PropertyEntry p in Props) o.Add((p.Config.Length == 0 ? "prop" : "prop@" + p.Config) + ":" + p.Name + "=" + p.Value);
             if (Material.Length > 0) o.Add("material:" + Material + (MaterialDatabase.Length > 0 ? "|" + MaterialDatabase : ""));
+            if (Volume != 0) o.Add("volume:" + StubLog.Num(Volume));
+            if (Density != 1000) o.Add("density:" + StubLog.Num(Density));
             foreach (KeyValuePair<int, int> kv in IntPrefs)
             {
                 string n = Enum.IsDefined(typeof(swUserPreferenceIntegerValue_e), kv.Key)
@@ -467,6 +475,13 @@ namespace SolidWorks.Interop.sldworks
             Props.Add(new PropertyEntry(Configuration ?? "", FieldName, FieldValue ?? ""));
             Log(call);
             return true;
+        }
+
+        /// <summary>The value of a custom property of the configuration ("" = the document's own); "" when none.</summary>
+        public string GetCustomInfoValue(string Configuration, string FieldName)
+        {
+            PropertyEntry p = FindProp(Configuration, FieldName);
+            return p == null ? "" : p.Value;
         }
 
         public bool DeleteCustomInfo2(string Configuration, string FieldName)

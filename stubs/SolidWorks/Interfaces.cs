@@ -45,6 +45,7 @@ namespace SolidWorks.Interop.sldworks
 
         bool AddCustomInfo3(string Configuration, string FieldName, int FieldType, string FieldValue);
         bool DeleteCustomInfo2(string Configuration, string FieldName);
+        string GetCustomInfoValue(string Configuration, string FieldName);
         bool SetUserPreferenceIntegerValue(int UserPreferenceValue, int Value);
         void SetUserPreferenceToggle(int UserPreferenceValue, bool OnFlag);
 
@@ -103,6 +104,7 @@ namespace SolidWorks.Interop.sldworks
     {
         CustomPropertyManager get_CustomPropertyManager(string ConfigName);
         int GetUserPreferenceInteger(int UserPreferenceValue, int UserPreferenceOption);
+        object GetMassProperties(int Accuracy, ref int Status);
         bool SelectByID2(string Name, string Type, double X, double Y, double Z, bool Append,
                          int Mark, object Callout, int SelectOption);
     }

@@ -353,6 +353,17 @@ namespace SolidWorks.Interop.sldworks
             return doc.IntPrefs.TryGetValue(UserPreferenceValue, out v) ? v : 0;
         }
 
+        /// <summary>Mass properties from the document's volume: and density: lines, in SolidWorks' order and units:
+        /// centre of mass x, y, z (0: geometry is not modelled), volume m³, area m² (0), mass kg, six moments (0).</summary>
+        public object GetMassProperties(int Accuracy, ref int Status)
+        {
+            Status = 0;
+            double[] mp = new double[12];
+            mp[3] = doc.Volume / 1e9;
+            mp[5] = mp[3] * doc.Density;
+            return mp;
+        }
+
         public bool SelectByID2(string Name, string Type, double X, double Y, double Z, bool Append,
                                 int Mark, object Callout, int SelectOption)
         {

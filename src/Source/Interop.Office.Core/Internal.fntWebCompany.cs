@@ -240,7 +240,7 @@ namespace Interop.Office.Core
 
             //判断生成文件的临时目录
             string tempFolder = Path.GetTempPath();
-            string driver = tempFolder.Remove(tempFolder.IndexOf('\\'));
+            string driver = tempFolder.IndexOf('\\') == -1 ? tempFolder.TrimEnd('/') : tempFolder.Remove(tempFolder.IndexOf('\\'));
             string newTempPath = driver + @"\mdtemp\";
             string path = "";
             string path2 = "";
