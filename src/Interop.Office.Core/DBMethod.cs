@@ -50,6 +50,17 @@ namespace Interop.Office.Core
             }
         }
 
+        //把修改过的表写回数据库：strSql 是读出这个表的查询，表要有主键
+        internal int UpdateTable(DataTable dt, string strSql)
+        {
+            using (SqliteConnection conn = OpenConn())
+            {
+                SqliteDataAdapter da = new SqliteDataAdapter(strSql, conn);
+                new SqliteCommandBuilder(da);
+                return da.Update(dt);
+            }
+        }
+
         //把文件的内容作为参数 paramName 执行 strSql
         internal int WriteFile(string fullPath, string strSql, string paramName, bool bCompress)
         {

@@ -56,10 +56,15 @@ namespace Interop.Office.Core
             return dt;
         }
 
-        //数据表转为文本：第一行列名，以后每行一个规格
+        //数据表转为文本：第一行列名，以后每行一个规格；读取时加上的“注册提示:”列不写入
         internal string ChangeTBToString(DataTable dt)
         {
             StringBuilder sb = new StringBuilder();
+            if (dt.Columns.Contains("注册提示:"))
+            {
+                dt = dt.Copy();
+                dt.Columns.Remove("注册提示:");
+            }
             for (int i = 0; i < dt.Columns.Count; i++)
             {
                 if (i > 0) sb.Append('\t');
