@@ -2,6 +2,7 @@
 # 构建程序、替身和测试，在 Xvfb 下用 Mono 运行测试，最后打印 "N passed, N failed"
 set -e
 cd "$(dirname "$0")/.."
+export PATH="$PWD/stubs/bin:$PATH"
 dotnet build tests/Interop.Office.Core.Tests.csproj -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
