@@ -60,7 +60,7 @@ namespace Interop.Office.Core
             return res;
         }
 
-        //加密（bEncry）或解密目录下 iMaxLevel 层以内的模型文件，做过的文件写入 sInfo。
+        //加密（bEncry）或解密目录下 iMaxLevel 层以内的模型文件，做过的文件写入 sInfo（bOnlyDat 时注明加密或解密）。
         //bOnlyDat 时按每个模型的 dat 决定：dat 是只有注册用户能用的形式（mAdd2）就加密，否则解密，没有 dat 的不动。
         //零件、装配体的 dat 是“文件名.tb.dat”，模板 dot.prtdot 的是所在目录的 tb.dat（ddd 目录中是各个 *.tb.dat）
         internal void AutoAddFilesRef(DirectoryInfo di, ref string sInfo, ref int iCount, bool bEncry, bool bOnlyDat)
@@ -86,7 +86,7 @@ namespace Interop.Office.Core
                 if (bHasEnced(fi.FullName) == bEnc) continue;
                 if (bEnc) EncOneFile(fi.FullName);
                 else DecOneFile(fi.FullName, fi.FullName, false);
-                sInfo += fi.FullName + "\n";
+                sInfo += (bOnlyDat ? (bEnc ? "加密 " : "解密 ") : "") + fi.FullName + "\n";
                 iCount++;
             }
             if (iLevel >= iMaxLevel) return;
