@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Windows.Forms;
 
 namespace Interop.Office.Core
@@ -26,6 +28,16 @@ namespace Interop.Office.Core
             if (AllData.iSwApp == null || AllData.iSwApp.GetCurrentLanguage().ToLower().StartsWith("chinese"))
                 return strChineseName;
             return strChineseName.Replace("螺旋线/涡状线", "Helix/Spiral");
+        }
+
+        //用系统默认的程序打开网址、文件或目录，同 Process.Start(path)；Linux 上 Mono 的 Process.Start 打不开
+        //网址和文件（找到 xdg-open 却不运行它），就直接交给 xdg-open
+        internal static void OpenByShell(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            else
+                Process.Start(path);
         }
     }
 }

@@ -448,6 +448,33 @@ namespace SolidWorks.Interop.sldworks
             get { return sketchManager; }
         }
 
+        /// <summary>The first feature that has dimensions (see FeatureObject), or null.</summary>
+        public object FirstFeature()
+        {
+            List<string> names = FeatureNames();
+            return names.Count == 0 ? null : new FeatureObject(this, names[0]);
+        }
+
+        internal List<string> FeatureNames()
+        {
+            List<string> names = new List<string>();
+            foreach (DimensionObject d in Dims)
+                if (!names.Contains(FeatureOf(d))) names.Add(FeatureOf(d));
+            return names;
+        }
+
+        internal static string FeatureOf(DimensionObject d)
+        {
+            return d.FullName.Substring(d.FullName.IndexOf('@') + 1);
+        }
+
+        /// <summary>The value of a custom property ("" when it has none).</summary>
+        public string GetCustomInfoValue(string Configuration, string FieldName)
+        {
+            PropertyEntry p = FindProp(Configuration, FieldName);
+            return p == null ? "" : p.Value;
+        }
+
         internal PropertyEntry FindProp(string config, string name)
         {
             foreach (PropertyEntry p in Props)

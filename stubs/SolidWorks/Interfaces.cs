@@ -77,6 +77,9 @@ namespace SolidWorks.Interop.sldworks
         void ActivateSelectedFeature();
         void InsertHelix(bool Reversed, bool Clockwise, bool Tapered, bool Outward, int Helixdef,
                          double Height, double Pitch, double Revolution, double Taperangle, double Startangle);
+
+        object FirstFeature();
+        string GetCustomInfoValue(string Configuration, string FieldName);
     }
 
     public interface PartDoc
@@ -171,6 +174,15 @@ namespace SolidWorks.Interop.sldworks
 
     public interface Feature
     {
+        string Name { get; }
+        object GetNextFeature();
+        object GetFirstDisplayDimension();
+        object GetNextDisplayDimension(object DisplayDim);
+    }
+
+    public interface DisplayDimension
+    {
+        object GetDimension();
     }
 
     public interface SketchSegment

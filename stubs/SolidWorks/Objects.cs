@@ -314,8 +314,65 @@ namespace SolidWorks.Interop.sldworks
     {
     }
 
+    /// <summary>A feature. Those of FirstFeature/GetNextFeature are the features that the document's
+    /// dimensions name ("草图1" of "D1@草图1"), in the order of the file, each with its dimensions.</summary>
     internal class FeatureObject : Feature
     {
+        private readonly Document doc;
+        private readonly string name = "";
+
+        internal FeatureObject()
+        {
+        }
+
+        internal FeatureObject(Document doc, string name)
+        {
+            this.doc = doc;
+            this.name = name;
+        }
+
+        public string Name
+        {
+            get { return name; }
+        }
+
+        public object GetNextFeature()
+        {
+            if (doc == null) return null;
+            List<string> names = doc.FeatureNames();
+            int i = names.IndexOf(name);
+            return i + 1 < names.Count ? new FeatureObject(doc, names[i + 1]) : null;
+        }
+
+        public object GetFirstDisplayDimension()
+        {
+            return GetNextDisplayDimension(null);
+        }
+
+        public object GetNextDisplayDimension(object DisplayDim)
+        {
+            if (doc == null) return null;
+            DisplayDimensionObject prev = DisplayDim as DisplayDimensionObject;
+            int i = prev == null ? -1 : doc.Dims.IndexOf(prev.Dim);
+            for (i++; i < doc.Dims.Count; i++)
+                if (Document.FeatureOf(doc.Dims[i]) == name) return new DisplayDimensionObject(doc.Dims[i]);
+            return null;
+        }
+    }
+
+    internal class DisplayDimensionObject : DisplayDimension
+    {
+        internal readonly DimensionObject Dim;
+
+        internal DisplayDimensionObject(DimensionObject dim)
+        {
+            Dim = dim;
+        }
+
+        public object GetDimension()
+        {
+            return Dim;
+        }
     }
 
     /// <summary>A selection made by name (SelectByID2): a feature, sketch segment, axis ...</summary>

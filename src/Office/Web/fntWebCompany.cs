@@ -291,6 +291,7 @@ namespace Interop.Office.Core
                     {
                         Directory.CreateDirectory(newFullName);
                     }
+                    this.FFCurrTN = this.FFCurrTN; //改名后重新取当前节点的路径
                 }
                 if (this.bLibIsServer && !this.bLibIsWeb)
                 {
@@ -410,7 +411,7 @@ namespace Interop.Office.Core
                     Directory.CreateDirectory(imgPath);
                     if (StringOperate.Alert("简图目录创建完成，要打开吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        Process.Start(imgPath);
+                        StringOperate.OpenByShell(imgPath);
                     }
                 }
             }

@@ -1432,6 +1432,7 @@ namespace Interop.Office.Core {
             this.智能截图ToolStripMenuItem.Name = "智能截图ToolStripMenuItem";
             this.智能截图ToolStripMenuItem.Size = new System.Drawing.Size(203, 22);
             this.智能截图ToolStripMenuItem.Text = "智能截图";
+            this.智能截图ToolStripMenuItem.Click += new System.EventHandler(this.btnPrintScreen_Click);
             // 
             // toolStripSeparator28
             // 

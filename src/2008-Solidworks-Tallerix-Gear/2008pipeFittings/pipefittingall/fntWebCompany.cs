@@ -474,9 +474,9 @@ namespace Interop.Office.Core
                     }
                 }
             }
-            System.Diagnostics.Process.Start(url);
+            StringOperate.OpenByShell(url);
         }
-        private void linkJoinIn_Click(object sender, EventArgs e) { System.Diagnostics.Process.Start("http://www.partsportal.example/MD/MDV6_idx.aspx"); }
+        private void linkJoinIn_Click(object sender, EventArgs e) { StringOperate.OpenByShell("http://www.partsportal.example/MD/MDV6_idx.aspx"); }
         internal void SetWebPage()
         {
             if (webOnline.ObjectForScripting == null)
