@@ -123,6 +123,7 @@ namespace Interop.Office.Core
             }
             cfgInfo ci = new cfgInfo();
             ci.strFile = FFtn.compFullPath + "cmp.cfg";
+            if (bLibIsServer) CheckAndDownFile(ci.strFile);
             foreach (DataGridViewRow dvr in dgvPPT.Rows)
             {
                 DGVRowInfo di = (DGVRowInfo)dvr.Tag;
