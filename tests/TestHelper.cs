@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -54,9 +55,10 @@ namespace Interop.Office.Core.Tests
             Assert.True(cond(), "等待超时");
         }
 
-        //运行 action，期间弹出的提示框被点“确定”关掉
-        internal static void WithAlerts(Action action)
+        //运行 action，期间弹出的提示框被点“确定”关掉；返回提示框的文字
+        internal static List<string> WithAlerts(Action action)
         {
+            List<string> texts = new List<string>();
             Timer timer = new Timer();
             timer.Interval = 200;
             timer.Tick += delegate
@@ -65,6 +67,7 @@ namespace Interop.Office.Core.Tests
                 {
                     if (f.GetType().Name.IndexOf("MessageBox") != -1)
                     {
+                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
                         f.DialogResult = DialogResult.OK;
                         f.Close();
                         break;
@@ -74,6 +77,7 @@ namespace Interop.Office.Core.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+            return texts;
         }
     }
 }

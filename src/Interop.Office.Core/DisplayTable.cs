@@ -27,12 +27,28 @@ namespace Interop.Office.Core
         private void DisplayTable_Load(object sender, EventArgs e)
         {
             Text = (Title.Length > 0 ? Title + "：" : "") + tableName;
+            dgvTable.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             dtTable = db.DBTable(strSql);
             dgvTable.DataSource = dtTable;
+            dgvTable.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             if (htColumnNames == null) return;
             foreach (DataGridViewColumn col in dgvTable.Columns)
             {
                 if (htColumnNames.ContainsKey(col.Name)) col.HeaderText = htColumnNames[col.Name].ToString();
+            }
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            dtTable.Rows.Add(dtTable.NewRow());
+        }
+
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (dgvTable.CurrentRow == null) return;
+            if (StringOperate.Alert("确实要删除当前选中的行吗？", "删除提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            {
+                ((DataRowView)dgvTable.CurrentRow.DataBoundItem).Row.Delete();
             }
         }
 
@@ -44,6 +60,7 @@ namespace Interop.Office.Core
             {
                 db.UpdateTable(dtTable, strSql);
                 StringOperate.Alert("保存成功！");
+                DisplayTable_Load(null, null);
             }
             catch (Exception ex)
             {

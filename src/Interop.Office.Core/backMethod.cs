@@ -56,9 +56,10 @@ namespace Interop.Office.Core
             return dt;
         }
 
-        //数据表转为文本：第一行列名，以后每行一个规格；读取时加上的“注册提示:”列不写入
+        //数据表转为文本：第一行列名，以后每行一个规格；读取时加上的“注册提示:”列不写入；没有表时是空串
         internal string ChangeTBToString(DataTable dt)
         {
+            if (dt == null) return "";
             StringBuilder sb = new StringBuilder();
             if (dt.Columns.Contains("注册提示:"))
             {

@@ -74,6 +74,7 @@ namespace Interop.Office.Core
                         dc.SetOrdinal(currentColIdx);
                     }
                 }
+                this.dgvMain.CurrentCell = null;
                 this.dgvMain.Columns.Clear();
                 this.dgvMain.DataSource = null;
                 this.dgvMain.DataSource = dt;
@@ -688,6 +689,7 @@ namespace Interop.Office.Core
                         dr2[newColName] = dr2[oldColName] + "~";
                     }
                 }
+                this.dgvMain.CurrentCell = null;
                 this.dgvMain.Columns.Clear();
                 this.dgvMain.DataSource = null;
                 this.dgvMain.DataSource = dt;

@@ -351,6 +351,7 @@ namespace Interop.Office.Core
         private void TableChangeToolbtn_Click(object sender, EventArgs e)
         {
             atLoadingTreeNode = true;
+            this.dgvMain.CurrentCell = null;
             this.dgvMain.Columns.Clear();
             this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
 
@@ -406,7 +407,7 @@ namespace Interop.Office.Core
             string filename = FFtn.compFullPath + "cmp.cfg";
             if (File.Exists(filename))
             {
-                Process.Start(filename);
+                StringOperate.OpenByShell(filename);
             }
             else
             {
@@ -418,7 +419,7 @@ namespace Interop.Office.Core
                     cont += ";如果有GroupName这个属性，表示还有企业特有的属性，需要到数据库中查找相应的行并更新" + Environment.NewLine + Environment.NewLine;
                      
                     this.pm.WriteTextFileCreate(filename, cont);
-                    Process.Start(filename);
+                    StringOperate.OpenByShell(filename);
                 }
             }
         }
@@ -490,6 +491,7 @@ namespace Interop.Office.Core
 
             //重新读取并显示
             this.atLoadingTreeNode = true;
+            this.dgvMain.CurrentCell = null;
             this.dgvMain.Columns.Clear();
             this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             if (this.bInDT1)
@@ -683,6 +685,7 @@ namespace Interop.Office.Core
                 DataTable tb = (DataTable)this.dgvMain.DataSource;
                 tb.Columns.Add(colName, t);
                 tb.Columns[tb.Columns.Count - 1].SetOrdinal(colIndex);
+                this.dgvMain.CurrentCell = null;
                 this.dgvMain.Columns.Clear();
                 this.dgvMain.DataSource = null;
                 this.dgvMain.DataSource = tb;

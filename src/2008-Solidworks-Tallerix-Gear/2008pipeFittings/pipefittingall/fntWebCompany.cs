@@ -127,6 +127,7 @@ namespace Interop.Office.Core
             }
             bInDT1 = true;
             atLoadingTreeNode = true;
+            dgvMain.CurrentCell = null;
             dgvMain.Columns.Clear();
            
             dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;

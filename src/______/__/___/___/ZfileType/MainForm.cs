@@ -68,7 +68,6 @@ namespace ZFileType
                 var currentTableData = (DataTable)dgvMain.DataSource;
                 if(currentTableData.Rows.Count < dgvMain.Rows.Count  -1 )
                 {
-                    dgvMain.Rows.Add(1);
                     StringOperate .Alert ( "没有完全保存，请点击其他地方后重试！" );
                 }
                 var rbackMethod = new backMethod();

@@ -1,0 +1,248 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Text;
+using System.Windows.Forms;
+using Interop.Office.Core;
+using Md.Plugin;
+using Xunit;
+
+namespace Interop.Office.Core.Tests
+{
+    public class TablesTests
+    {
+        static readonly backMethod bm = new backMethod();
+
+        //模型库：一个公司下一个模板目录，files 是模板目录中的文件
+        static fntWebCompany OpenTemplate(params string[] files)
+        {
+            string lib = TestHelper.NewDir("lib");
+            string comp = Path.Combine(lib, "101紧固件", "201测试公司");
+            string bbb = Path.Combine(comp, "md_b", "bbb001_六角螺栓");
+            Directory.CreateDirectory(bbb);
+            File.WriteAllText(Path.Combine(comp, "cmp.cfg"), "");
+            for (int i = 0; i < files.Length; i += 2) File.WriteAllText(Path.Combine(bbb, files[i]), files[i + 1]);
+            string app = TestHelper.NewStartUp(lib);
+            File.AppendAllText(Path.Combine(app, "app.cfg"), "bIsMD=True\nExcelExtension=.xlsx\n");
+            fntWebCompany frm = new fntWebCompany();
+            frm.Show();
+            TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
+            TestHelper.PumpUntil(() => tv.Nodes.Count > 0);
+            tv.Nodes[0].Nodes[0].Expand();
+            tv.SelectedNode = tv.Nodes[0].Nodes[0].Nodes[0];
+            return frm;
+        }
+
+        static string Tbdat(fntWebCompany frm)
+        {
+            return ((TNInfoWeb)TestHelper.Get(frm, "FFtn")).strTbdat.Replace('\\', '/');
+        }
+
+        static string[] VisibleHeaders(DataGridView dgv)
+        {
+            ArrayList ar = new ArrayList();
+            foreach (DataGridViewColumn c in dgv.Columns) if (c.Visible) ar.Add(c.HeaderText);
+            return (string[])ar.ToArray(typeof(string));
+        }
+
+        [Fact]
+        public void TemplateTableShowsVisibleColumnsAndListItems()
+        {
+            using (fntWebCompany frm = OpenTemplate(
+                "tb.dat", "规格\tL\t备注##\t#材质\t类型#$\t类型#$data\r\nM10\t20\tx\t钢\t6\t8~10\r\nM12\t25\ty\t铜\tA\t0\r\n",
+                "list.dat", "类型#$\r\n6\r\n8\r\n10\r\n12\r\n"))
+            {
+                DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
+                Assert.Equal(new[] { "规格", "L", "材质", "类型" }, VisibleHeaders(dgv));
+                DataGridViewComboBoxCell c0 = (DataGridViewComboBoxCell)dgv.Rows[0].Cells["类型#$"];
+                Assert.Equal(new[] { "6", "8", "10" }, (string[])c0.DataSource);
+                DataGridViewComboBoxCell c1 = (DataGridViewComboBoxCell)dgv.Rows[1].Cells["类型#$"];
+                Assert.Equal(new[] { "A", "8", "10" }, (string[])c1.DataSource);
+            }
+        }
+
+        //第一个工作表有数据，第二个是空表
+        static void WriteXlsx(string path)
+        {
+            string[] parts = {
+                "[Content_Types].xml", "<Types xmlns='http://schemas.openxmlformats.org/package/2006/content-types'><Default Extension='rels' ContentType='application/vnd.openxmlformats-package.relationships+xml'/><Default Extension='xml' ContentType='application/xml'/><Override PartName='/xl/workbook.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.sheet.main+xml'/><Override PartName='/xl/worksheets/sheet1.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/><Override PartName='/xl/worksheets/sheet2.xml' ContentType='application/vnd.openxmlformats-officedocument.spreadsheetml.worksheet+xml'/></Types>",
+                "_rels/.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'><Relationship Id='r1' Type='http://schemas.openxmlformats.org/officeDocument/2006/relationships/officeDocument' Target='xl/workbook.xml'/></Relationships>",
+                "xl/workbook.xml", "<workbook xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main' xmlns:r='http://schemas.openxmlformats.org/officeDocument/2006/relationships'><sheets><sheet name='a' sheetId='1' r:id='r1'/><sheet name='b' sheetId='2' r:id='r2'/></sheets></workbook>",
+                "xl/_rels/workbook.xml.rels", "<Relationships xmlns='http://schemas.openxmlformats.org/package/2006/relationships'><Relationship Id='r1' Type='http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet' Target='worksheets/sheet1.xml'/><Relationship Id='r2' Type='http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet' Target='worksheets/sheet2.xml'/></Relationships>",
+                "xl/worksheets/sheet1.xml", "<worksheet xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main'><sheetData><row r='1'><c r='A1' t='inlineStr'><is><t>规格</t></is></c><c r='B1' t='inlineStr'><is><t>L</t></is></c></row><row r='2'><c r='A2' t='inlineStr'><is><t>M8</t></is></c><c r='B2'><v>16</v></c></row></sheetData></worksheet>",
+                "xl/worksheets/sheet2.xml", "<worksheet xmlns='http://schemas.openxmlformats.org/spreadsheetml/2006/main'><sheetData/></worksheet>" };
+            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
+            {
+                for (int i = 0; i < parts.Length; i += 2)
+                {
+                    using (StreamWriter sw = new StreamWriter(zip.CreateEntry(parts[i]).Open())) sw.Write(parts[i + 1]);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExcelTableBesideNodeIsImportedAndAnEmptySheetGivesNothing()
+        {
+            string xlsx = Path.Combine(TestHelper.NewDir("xls"), "tb.xlsx");
+            WriteXlsx(xlsx);
+            Assert.Null(new ExcelOperate().GetTableFromExcelbyCOM(xlsx, 2));
+
+            using (fntWebCompany frm = OpenTemplate("dot.prtdot", ""))
+            {
+                File.Copy(xlsx, Path.GetDirectoryName(Tbdat(frm)) + "/tb.xlsx");
+                TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
+                TreeNode tn = tv.SelectedNode;
+                tv.SelectedNode = tn.Parent;
+                tv.SelectedNode = tn;
+                DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
+                Assert.Equal(new[] { "规格", "L" }, VisibleHeaders(dgv));
+                Assert.Equal("16", dgv.Rows[0].Cells["L"].Value);
+                Assert.StartsWith("MDDAT1:", File.ReadAllText(Tbdat(frm)));
+            }
+        }
+
+        [Fact]
+        public void TableEditedThroughMenusIsSavedInItsForm()
+        {
+            using (fntWebCompany frm = OpenTemplate("tb.dat", bm.mAdd("规格\tL\r\nM10\t20\r\nM12\t25")))
+            {
+                DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
+                dgv.CurrentCell = dgv.Rows[0].Cells[1];
+                Timer t = new Timer();
+                t.Interval = 200;
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        ZFileType.InputStr input = f as ZFileType.InputStr;
+                        if (input != null) { input.comboBox1.Text = "d1"; input.AcceptButton.PerformClick(); break; }
+                        if (f is StrReplace)
+                        {
+                            ((TextBox)TestHelper.Get(f, "txtOld")).Text = "2";
+                            ((TextBox)TestHelper.Get(f, "txtNew")).Text = "3";
+                            ((Button)TestHelper.Get(f, "btnReplace")).PerformClick();
+                            break;
+                        }
+                    }
+                };
+                t.Start();
+                TestHelper.Call(frm, "插入新列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                dgv.CurrentCell = dgv.Rows[0].Cells["L"];
+                TestHelper.WithAlerts(() =>
+                {
+                    TestHelper.Call(frm, "把列的值字符串替换ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    TestHelper.PumpUntil(() => "35".Equals(dgv.Rows[1].Cells["L"].Value));
+                });
+                t.Stop();
+                TestHelper.Call(frm, "保存数据ToolStripMenuItem_Click", null, EventArgs.Empty);
+
+                string saved = File.ReadAllText(Tbdat(frm));
+                Assert.StartsWith("MDDAT1:", saved);
+                bool b2 = true;
+                DataTable dt = bm.readDatFileToTB(Tbdat(frm), ref b2);
+                Assert.False(b2);
+                Assert.Equal("规格,d1,L", string.Join(",", new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName }));
+                Assert.Equal("30", dt.Rows[0]["L"]);
+            }
+        }
+
+        [Fact]
+        public void DatEditorSavesARegisteredOnlyTableInItsForm()
+        {
+            string path = Path.Combine(TestHelper.NewDir("dat"), "tb.dat");
+            File.WriteAllText(path, bm.mAdd2("规格\tL\r\nM10\t20"));
+            using (ZFileType.MainForm mf = new ZFileType.MainForm(path))
+            {
+                mf.Show();
+                DataGridView dgv = (DataGridView)TestHelper.Get(mf, "dgvMain");
+                Assert.False(dgv.Columns["注册提示:"].Visible);
+                ((DataTable)dgv.DataSource).Rows[0]["L"] = "22";
+                TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
+            }
+            Assert.True(bm.bAdd2(path));
+            bool b2 = false;
+            DataTable dt = bm.readDatFileToTB(path, ref b2);
+            Assert.True(b2);
+            Assert.Equal(3, dt.Columns.Count);
+            Assert.Equal("22", dt.Rows[0]["L"]);
+        }
+
+        [Fact]
+        public void FolderSetForRegisteredUsersOnlyIsNotGenerated()
+        {
+            using (fntWebCompany frm = OpenTemplate("tb.dat", "规格\tL\r\nM10\t20", "dot.dat", "colname\tdimname\r\nL\tD1@草图1"))
+            {
+                TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
+                TreeNode tn = tv.SelectedNode;
+                tv.SelectedNode = tn.Parent;
+                TestHelper.Call(frm, "设为只有注册用户能用ToolStripMenuItem_Click", null, EventArgs.Empty);
+                tv.SelectedNode = tn;
+                Assert.True(bm.bAdd2(Tbdat(frm)));
+                DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
+                Assert.True(dgv.Columns.Contains("注册提示:"));
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                var texts = TestHelper.WithAlerts(() => TestHelper.Call(frm, "btnOK_MouseUp", null, null));
+                Assert.Equal(new[] { "此模型包只允许注册用户使用！" }, texts.ToArray());
+
+                TestHelper.Call(frm, "原始文本datToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.StartsWith("规格\tL", File.ReadAllText(Tbdat(frm)));
+            }
+        }
+
+        [Fact]
+        public void DatFilesReadBackInEachFormAndBrokenOnesGiveNothing()
+        {
+            string dir = TestHelper.NewDir("forms");
+            string text = "规格\tL\r\nM10\t20\r\nM12\t";
+            string[] forms = { text, bm.mAdd(text), bm.mAdd2(text) };
+            for (int i = 0; i < forms.Length; i++)
+            {
+                string path = Path.Combine(dir, i + ".dat");
+                File.WriteAllText(path, forms[i]);
+                bool b2 = false;
+                DataTable dt = bm.readDatFileToTB(path, ref b2);
+                Assert.Equal(i == 2, b2);
+                Assert.Equal(i == 2, dt.Columns.Contains("注册提示:"));
+                Assert.Equal(text, bm.ChangeTBToString(dt));
+            }
+            Assert.False(bm.mAdd(text).Contains("M10"));
+            foreach (string broken in new[] { "", "MDDAT1:@@@", "a\ta\r\n1\t2" })
+            {
+                File.WriteAllText(Path.Combine(dir, "x.dat"), broken);
+                bool b = false;
+                Assert.Null(bm.readDatFileToTB(Path.Combine(dir, "x.dat"), ref b));
+            }
+        }
+
+        [Fact]
+        public void RowsAddedChangedAndDeletedInTheGlobalPropertyTableAreSaved()
+        {
+            using (fntWebCompany frm = OpenTemplate())
+            {
+                TestHelper.Call(frm, "toolStripSetUpPPT_Click", null, EventArgs.Empty);
+                DisplayTable dtf = null;
+                foreach (Form f in Application.OpenForms) if (f is DisplayTable) dtf = (DisplayTable)f;
+                DataGridView dgv = (DataGridView)TestHelper.Get(dtf, "dgvTable");
+                DataTable dt = (DataTable)dgv.DataSource;
+                DataRow dr = dt.NewRow();
+                dr["属性"] = "螺距";
+                dr["sort"] = 99;
+                dt.Rows.Add(dr);
+                dt.Rows[0]["用户名称"] = "品名";
+                dgv.CurrentCell = dgv.Rows[1].Cells[0];
+                TestHelper.WithAlerts(() =>
+                {
+                    TestHelper.Call(dtf, "btnDelete_Click", null, EventArgs.Empty);
+                    TestHelper.Call(dtf, "btnSave_Click", null, EventArgs.Empty);
+                });
+                dtf.Close();
+                DBMethod db = AllData.getDBMethod(dbnames.symbol);
+                Assert.Equal(1, db.DBTable("select * from [inpart_cfg] where [属性]='螺距' and [sort]=99").Rows.Count);
+                Assert.Equal("品名", db.DBTable("select [用户名称] from [inpart_cfg] where [id]=1").Rows[0][0]);
+                Assert.Equal(0, db.DBTable("select * from [inpart_cfg] where [id]=2").Rows.Count);
+            }
+        }
+    }
+}
