@@ -830,7 +830,7 @@ namespace Interop.Office.Core
                 TreeNode tfiles = tn1CompNode.Nodes["files"];
                 tn1CompNode.Nodes.Remove(tfiles);
                 //应该要转移走，否则无法切换结构树。
-                foreach (TreeNode tn in tfiles.Nodes)
+                foreach (TreeNode tn in new ArrayList(tfiles.Nodes))
                 {
                     if (tg1.Nodes.ContainsKey(tn.Name)) tg1.Nodes.RemoveByKey(tn.Name);
                     tg1.Nodes.Add(tn);
@@ -840,7 +840,7 @@ namespace Interop.Office.Core
             {
                 TreeNode tfiles = tv1TopNode.Nodes["files"];
                 tv1TopNode.Nodes.Remove(tfiles);
-                foreach (TreeNode tn in tfiles.Nodes)
+                foreach (TreeNode tn in new ArrayList(tfiles.Nodes))
                 {
                     tv2File.Nodes.Add(tn);
                 }

@@ -60,7 +60,9 @@ namespace Interop.Office.Core
         internal string ChangeTBToString(DataTable dt)
         {
             StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < dt.Columns.Count; i++)
+            int n = dt.Columns.Count;
+            if (n > 1 && dt.Columns[n - 1].ColumnName == "注册提示:") n--;   //读取时给未注册用户加的提示列不写回
+            for (int i = 0; i < n; i++)
             {
                 if (i > 0) sb.Append('\t');
                 sb.Append(dt.Columns[i].ColumnName);
@@ -69,7 +71,7 @@ namespace Interop.Office.Core
             {
                 if (dr.RowState == DataRowState.Deleted) continue;
                 sb.Append("\r\n");
-                for (int i = 0; i < dt.Columns.Count; i++)
+                for (int i = 0; i < n; i++)
                 {
                     if (i > 0) sb.Append('\t');
                     sb.Append(dr[i].ToString().Replace('\t', ' ').Replace("\r", "").Replace('\n', ' '));

@@ -91,6 +91,7 @@ namespace Interop.Office.Core
             tvs = new TreeViewSerializer();
             IMGop = new IMGOperate();
             Dbtool2 = new Dbtool();
+            strWebServicePwd = new cfgInfo().getValue("WebServicePwd");
 
             bool bAdmin = PSetUp.bIsMD || PSetUp.bIsManager;
             menuMgr.Visible = bAdmin;

@@ -780,7 +780,7 @@ namespace Interop.Office.Core
             FFtn.tn.ExpandAll();
             int iPkgid = -1;
             
-            createWebDBRef_Two(wsr, startTN, istid, ref iSuccess, ref iFailure, ref iRoses, iPkgid, iTypeID, 0);
+            createWebDBRef_Two(wsr, startTN, istid, ref iSuccess, ref iRoses, ref iFailure, iPkgid, iTypeID, 0);
             MessageBox.Show("成功插入【" + iSuccess + "】行数据,更新了【" + iRoses + "】行数据,失败了【" + iFailure + "】行！");
 
             if (iSuccess > 0)
