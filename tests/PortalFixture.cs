@@ -67,7 +67,7 @@ namespace Interop.Office.Core.Tests
             }
         }
 
-        //运行 action，期间的提示框都回答“是”，返回提示的文字
+        //运行 action，期间的提示框都回答“是”（选目录的对话框“确定”），返回提示的文字
         internal static List<string> Answer(Action action)
         {
             List<string> texts = new List<string>();
@@ -78,9 +78,9 @@ namespace Interop.Office.Core.Tests
                 foreach (Form f in Application.OpenForms)
                 {
                     FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (fi == null) continue;
-                    texts.Add((string)fi.GetValue(f));
-                    f.DialogResult = DialogResult.Yes;
+                    if (fi == null && f.GetType().Name != "DialogForm") continue;
+                    if (fi != null) texts.Add((string)fi.GetValue(f));
+                    f.DialogResult = fi != null ? DialogResult.Yes : DialogResult.OK;
                     f.Close();
                     break;
                 }

@@ -65,14 +65,15 @@ namespace Portal
             {
                 string path = Uri.UnescapeDataString(ctx.Request.Url.AbsolutePath).TrimStart('/');
                 string lower = path.ToLower();
+                FileInfo fi = lower.StartsWith("md/") ? FindFile(path) : null;
                 if (lower == "reg/check.aspx")
                     Write(res, "text/plain", "0");
                 else if (lower == "asmx/mgr.asmx")
                     Soap(ctx, typeof(Mgr));
                 else if (lower == "asmx/mdtool.asmx")
                     Soap(ctx, typeof(MDTool));
-                else if (lower.StartsWith("md/") && FindFile(path) != null)
-                    SendFile(ctx, FindFile(path));
+                else if (fi != null)
+                    SendFile(ctx, fi);
                 else
                 {
                     res.StatusCode = 404;
@@ -144,7 +145,7 @@ namespace Portal
         //SOAP：?wsdl 写出服务说明；POST 的请求体中找到方法和参数，调用服务类的方法，写回结果
         static void Soap(HttpListenerContext ctx, Type service)
         {
-            string url = "http://" + ctx.Request.Url.Host + ctx.Request.Url.AbsolutePath;
+            string url = "http://" + ctx.Request.Url.Authority + ctx.Request.Url.AbsolutePath;
             if (ctx.Request.HttpMethod == "GET")
             {
                 ServiceDescriptionReflector sdr = new ServiceDescriptionReflector();
