@@ -112,5 +112,21 @@ namespace Interop.Office.Core.Tests
                 page.SetLogin(0);
             }
         }
+
+        [Fact]
+        public void CompanyPackedAsMdrarIsRecordedOnThePortalWithItsSize()
+        {
+            string outDir = TestHelper.NewDir("mdrar");
+            using (fntWebCompany frm = pf.Window(2, pf.lib))
+            {
+                TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0];
+                Properties.Settings.Default.RepName_txtFolderPath = outDir;
+                List<string> texts = PortalFixture.Answer(() => TestHelper.Call(frm, "打包企业节点为mdrar2_Click", null, null));
+                Assert.StartsWith("操作已完成，成功插入【1】行！", texts[texts.Count - 1]);
+                string size = new Md.Plugin.DBSqlWeb().GetSizeStr(new FileInfo(Path.Combine(outDir, "[紧固件]测试公司.mdrar")).Length, 2);
+                Assert.Equal(1, pf.Count("select count(*) from CompMDrar where FileName='[紧固件]测试公司.mdrar' and FileSize='" + size + "'"));
+            }
+        }
     }
 }

@@ -56,13 +56,16 @@ namespace Interop.Office.Core
             return dt;
         }
 
-        //数据表转为文本：第一行列名，以后每行一个规格
+        //数据表转为文本：第一行列名，以后每行一个规格；读取时加上的“注册提示:”列不写入
         internal string ChangeTBToString(DataTable dt)
         {
             StringBuilder sb = new StringBuilder();
-            int n = dt.Columns.Count;
-            if (n > 1 && dt.Columns[n - 1].ColumnName == "注册提示:") n--;   //读取时给未注册用户加的提示列不写回
-            for (int i = 0; i < n; i++)
+            if (dt.Columns.Contains("注册提示:"))
+            {
+                dt = dt.Copy();
+                dt.Columns.Remove("注册提示:");
+            }
+            for (int i = 0; i < dt.Columns.Count; i++)
             {
                 if (i > 0) sb.Append('\t');
                 sb.Append(dt.Columns[i].ColumnName);
@@ -71,7 +74,7 @@ namespace Interop.Office.Core
             {
                 if (dr.RowState == DataRowState.Deleted) continue;
                 sb.Append("\r\n");
-                for (int i = 0; i < n; i++)
+                for (int i = 0; i < dt.Columns.Count; i++)
                 {
                     if (i > 0) sb.Append('\t');
                     sb.Append(dr[i].ToString().Replace('\t', ' ').Replace("\r", "").Replace('\n', ' '));
