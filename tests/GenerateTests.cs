@@ -32,7 +32,7 @@ namespace Interop.Office.Core.Tests
             using (fntWebCompany frm = Open(1, 1, "RegUrl=http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/reg"))
             {
                 string code = ((TextBox)TestHelper.Get(TestHelper.Get(frm, "Dbtool2"), "strError")).Text;
-                string alerts = Alerts(() => Run(frm, "btnOK_MouseUp", TestHelper.Get(frm, "btnOK"), null));
+                string alerts = string.Join("\n", TestHelper.WithAlerts(() => Run(frm, "btnOK_MouseUp", TestHelper.Get(frm, "btnOK"), null)));
                 server.Stop();
                 Assert.Contains("本机还没有注册", alerts);
                 Assert.Contains(code, alerts);
@@ -49,7 +49,7 @@ namespace Interop.Office.Core.Tests
             {
                 frm.SetDGVValue("材料", "Q235");
                 ModelDoc2 part = null;
-                Assert.Equal("", Alerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", true, "", false, "")));
+                Assert.Empty(TestHelper.WithAlerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", true, "", false, "")));
                 Assert.Equal("六角螺栓 M10.SLDPRT", part.GetTitle());
                 int e = 0, w = 0;
                 Assert.True(part.SaveAs4(lib + "/out.sldprt", 0, 1, ref e, ref w));
@@ -65,14 +65,14 @@ namespace Interop.Office.Core.Tests
             {
                 SetTempPath(frm);
                 ModelDoc2 asm = null;
-                Assert.Equal("", Alerts(() => asm = (ModelDoc2)Run(frm, "CreateFileAssembly")));
+                Assert.Empty(TestHelper.WithAlerts(() => asm = (ModelDoc2)Run(frm, "CreateFileAssembly")));
                 string dir = Path.GetDirectoryName(asm.GetPathName().Replace('\\', '/')) + "/";
                 Assert.Contains("comp:销.sldprt|P8\n", File.ReadAllText(dir + "组件 A1.SLDASM"));
                 Assert.StartsWith("D1@草图1=40\nface:face2\nconfig:默认\nconfig:P8\n", File.ReadAllText(dir + "销.sldprt"));
 
                 ((TreeView)TestHelper.Get(frm, "tv1List")).SelectedNode = ((TreeNode)TestHelper.Get(frm, "FFCurrTN")).Parent.Parent.Nodes[2];
                 Run(frm, "updatePartAndCfgName", new object[] { null });
-                Assert.Equal("", Alerts(() => Run(frm, "CreateFileX_B")));
+                Assert.Empty(TestHelper.WithAlerts(() => Run(frm, "CreateFileX_B")));
                 string xb = ((ModelDoc2)AllData.iSwApp.ActiveDoc).GetPathName();
                 Assert.EndsWith("法兰-f100\\法兰-f100.sldasm", xb);
                 Assert.StartsWith("D1@草图1=100\nface:上顶面\n", File.ReadAllText(xb.Replace('\\', '/')));
@@ -87,7 +87,7 @@ namespace Interop.Office.Core.Tests
                 SetTempPath(frm);
                 ModelDoc2 asm = (ModelDoc2)AllData.iSwApp.OpenDoc(lib + "/101紧固件/201测试公司/md_b/aaa001_销组件/组件.sldasm", 2);
                 ModelDoc2 part = null;
-                Assert.Equal("", Alerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", false, "", true, "")));
+                Assert.Empty(TestHelper.WithAlerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", false, "", true, "")));
                 //拖放开始后松开鼠标（没有放到 SolidWorks 中）：Mono 的拖放循环收到 WM_LBUTTONUP 就结束；拖放中计时器不走，从另一线程发
                 Control btn = (Control)TestHelper.Get(frm, "btnOKAsmbly");
                 Type xp = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI"), msg = xp.Assembly.GetType("System.Windows.Forms.Msg");
@@ -111,7 +111,7 @@ namespace Interop.Office.Core.Tests
             try
             {
                 using (fntWebCompany frm = Open(3, 0))
-                    Assert.Equal("", Alerts(() => Run(frm, "CreateFilePrtdot", true, "", false, "")));
+                    Assert.Empty(TestHelper.WithAlerts(() => Run(frm, "CreateFilePrtdot", true, "", false, "")));
             }
             finally { Environment.SetEnvironmentVariable("SW_STUB_LOG", null); }
             string[] lines = File.ReadAllLines(log);
@@ -257,29 +257,6 @@ namespace Interop.Office.Core.Tests
         static object Run(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        }
-
-        //运行 action，关掉其间弹出的提示框，返回提示的文字
-        static string Alerts(Action action)
-        {
-            StringBuilder sb = new StringBuilder();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    if (fi == null) continue;
-                    sb.Append(fi.GetValue(f)).Append('\n');
-                    f.Close();
-                    break;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return sb.ToString();
         }
     }
 }

@@ -91,6 +91,7 @@ namespace Interop.Office.Core
             tvs = new TreeViewSerializer();
             IMGop = new IMGOperate();
             Dbtool2 = new Dbtool();
+            strWebServicePwd = new cfgInfo().getValue("WebServicePwd");
 
             bool bAdmin = PSetUp.bIsMD || PSetUp.bIsManager;
             menuMgr.Visible = bAdmin;
@@ -123,6 +124,7 @@ namespace Interop.Office.Core
             }
             cfgInfo ci = new cfgInfo();
             ci.strFile = FFtn.compFullPath + "cmp.cfg";
+            if (bLibIsServer) CheckAndDownFile(ci.strFile);
             foreach (DataGridViewRow dvr in dgvPPT.Rows)
             {
                 DGVRowInfo di = (DGVRowInfo)dvr.Tag;

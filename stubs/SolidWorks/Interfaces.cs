@@ -45,7 +45,6 @@ namespace SolidWorks.Interop.sldworks
 
         bool AddCustomInfo3(string Configuration, string FieldName, int FieldType, string FieldValue);
         bool DeleteCustomInfo2(string Configuration, string FieldName);
-        string GetCustomInfoValue(string Configuration, string FieldName);
         bool SetUserPreferenceIntegerValue(int UserPreferenceValue, int Value);
         void SetUserPreferenceToggle(int UserPreferenceValue, bool OnFlag);
 
@@ -78,6 +77,9 @@ namespace SolidWorks.Interop.sldworks
         void ActivateSelectedFeature();
         void InsertHelix(bool Reversed, bool Clockwise, bool Tapered, bool Outward, int Helixdef,
                          double Height, double Pitch, double Revolution, double Taperangle, double Startangle);
+
+        object FirstFeature();
+        string GetCustomInfoValue(string Configuration, string FieldName);
     }
 
     public interface PartDoc
@@ -173,6 +175,15 @@ namespace SolidWorks.Interop.sldworks
 
     public interface Feature
     {
+        string Name { get; }
+        object GetNextFeature();
+        object GetFirstDisplayDimension();
+        object GetNextDisplayDimension(object DisplayDim);
+    }
+
+    public interface DisplayDimension
+    {
+        object GetDimension();
     }
 
     public interface SketchSegment

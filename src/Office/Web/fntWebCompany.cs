@@ -74,6 +74,7 @@ namespace Interop.Office.Core
                         dc.SetOrdinal(currentColIdx);
                     }
                 }
+                this.dgvMain.CurrentCell = null;
                 this.dgvMain.Columns.Clear();
                 this.dgvMain.DataSource = null;
                 this.dgvMain.DataSource = dt;
@@ -291,6 +292,7 @@ namespace Interop.Office.Core
                     {
                         Directory.CreateDirectory(newFullName);
                     }
+                    this.FFCurrTN = this.FFCurrTN; //改名后重新取当前节点的路径
                 }
                 if (this.bLibIsServer && !this.bLibIsWeb)
                 {
@@ -410,7 +412,7 @@ namespace Interop.Office.Core
                     Directory.CreateDirectory(imgPath);
                     if (StringOperate.Alert("简图目录创建完成，要打开吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        Process.Start(imgPath);
+                        StringOperate.OpenByShell(imgPath);
                     }
                 }
             }
@@ -687,6 +689,7 @@ namespace Interop.Office.Core
                         dr2[newColName] = dr2[oldColName] + "~";
                     }
                 }
+                this.dgvMain.CurrentCell = null;
                 this.dgvMain.Columns.Clear();
                 this.dgvMain.DataSource = null;
                 this.dgvMain.DataSource = dt;
