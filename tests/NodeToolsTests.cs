@@ -167,15 +167,6 @@ namespace Interop.Office.Core.Tests
             Assert.Equal(new[] { "a.bak", "e.htm", "b.bak" }, Array.ConvertAll(left, Path.GetFileName));
         }
 
-        //jpg 的质量：第一张量化表的第一个值（libjpeg 的标准表按质量缩放，80 时是 6）
-        static int Quant0(string jpg)
-        {
-            byte[] b = File.ReadAllBytes(jpg);
-            for (int i = 0; i + 5 < b.Length; i++)
-                if (b[i] == 0xFF && b[i + 1] == 0xDB) return b[i + 5];
-            return -1;
-        }
-
         [Fact]
         public void SaveExcelTableReadsModelsIntoASizeTable()
         {

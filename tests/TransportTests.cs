@@ -58,6 +58,8 @@ namespace Interop.Office.Core.Tests
                 string cached = Path.Combine(cache, "101紧固件", "201测试公司", "md_b", "aaa001_螺栓", "M10.SLDPRT.tb.dat");
                 Assert.Equal("规格\tD1\nM10\t10\nM12\t12\n", File.ReadAllText(cached));
                 Assert.Equal(2, ((DataGridView)TestHelper.Get(frm, "dgvMain")).Rows.Count);
+                TestHelper.Call(frm, "保存数据ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.StartsWith("MDDAT1:", File.ReadAllText(Path.Combine(root, "MD3DParts", "101紧固件", "201测试公司", "md_b", "aaa001_螺栓", "M10.SLDPRT.tb.dat")));
 
                 TestHelper.WithAlerts(() => TestHelper.Call(frm, "treeView1_AfterLabelEdit", tv, new NodeLabelEditEventArgs(folder, "螺母")));
                 string md_b = Path.Combine(root, "MD3DParts", "101紧固件", "201测试公司", "md_b");

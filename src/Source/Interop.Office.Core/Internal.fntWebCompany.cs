@@ -474,6 +474,7 @@ namespace Interop.Office.Core
                     str1 = this.bm.mAdd(str1);
                 }
                 this.pm.WriteTextFileCreate(path1, str1);
+                if (this.bLibIsServer && !this.bLibIsWeb) this.tsp.TCPUpFile(path1, this.BackServerPath(path1));
             }
             if (str2.Length > 0)
             {
@@ -487,6 +488,7 @@ namespace Interop.Office.Core
                     str2 = this.bm.mAdd(str2);
                 }
                 this.pm.WriteTextFileCreate(path2, str2);
+                if (this.bLibIsServer && !this.bLibIsWeb) this.tsp.TCPUpFile(path2, this.BackServerPath(path2));
             }
 
             //重新读取并显示
