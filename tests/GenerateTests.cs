@@ -29,14 +29,14 @@ namespace Interop.Office.Core.Tests
                     c.GetStream().Write(Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\n0"), 0, 20);
                 }
             }).Start();
-            using (fntWebCompany frm = Open(1, 1, "RegUrl=http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/reg"))
+            using (fntWebCompany frm = Open(1, 1))
             {
-                string code = ((TextBox)TestHelper.Get(TestHelper.Get(frm, "Dbtool2"), "strError")).Text;
-                string alerts = string.Join("\n", TestHelper.WithAlerts(() => Run(frm, "btnOK_MouseUp", TestHelper.Get(frm, "btnOK"), null)));
+                string code = ((TextBox)TestHelper.Get(TestHelper.Get(frm, "Dbtool2"), "strError")).Text, alerts = "";
+                TestHelper.WithProxy(((IPEndPoint)server.LocalEndpoint).Port, () => alerts = string.Join("\n", TestHelper.WithAlerts(() => Run(frm, "btnOK_MouseUp", TestHelper.Get(frm, "btnOK"), null))));
                 server.Stop();
                 Assert.Contains("本机还没有注册", alerts);
                 Assert.Contains(code, alerts);
-                Assert.Contains("/reg?code=" + code, request);
+                Assert.Contains("http://www.partsportal.example/reg/check.aspx?code=" + code, request);
                 Assert.Null(AllData.iSwApp.ActiveDoc);
                 Assert.False(File.Exists(Path.Combine(AllData.StartUpPath, "GeneratedRecord.cfg")));
             }

@@ -30,16 +30,12 @@ namespace Interop.Office.Core.Tests
             return lib;
         }
 
-        //在模型库上打开窗口（程序目录中有 IMG\null.mddat，注册服务指向本机一个没有人听的端口），返回企业节点
+        //在模型库上打开窗口（程序目录中有 IMG\null.mddat），返回企业节点
         static fntWebCompany Open(string lib, out TreeNode comp)
         {
             string app = TestHelper.NewStartUp(lib);
             Directory.CreateDirectory(Path.Combine(app, "IMG"));
             File.Copy(Path.Combine(Path.GetDirectoryName(typeof(TestHelper).Assembly.Location), "IMG", "null.mddat"), Path.Combine(app, "IMG", "null.mddat"));
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            File.AppendAllText(Path.Combine(app, "app.cfg"), "RegUrl=http://127.0.0.1:" + ((IPEndPoint)l.LocalEndpoint).Port + "/\n");
-            l.Stop();
             fntWebCompany frm = new fntWebCompany();
             frm.Show();
             TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
@@ -110,10 +106,14 @@ namespace Interop.Office.Core.Tests
             new AutoAddRef(false, 10, "").AutoAddFilesRef(new DirectoryInfo(folder), ref s, ref n, true, false);
             File.WriteAllText(m12, "D1@草图1=12\n");
             TreeNode comp;
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
             using (fntWebCompany frm = Open(lib, out comp))
             {
                 var mi = typeof(fntWebCompany).GetMethod("AutoReduce", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                Assert.StartsWith("Alert:", (string)mi.Invoke(frm, new object[] { m10, true }));
+                TestHelper.WithProxy(port, () => Assert.StartsWith("Alert:", (string)mi.Invoke(frm, new object[] { m10, true })));
                 Assert.Equal(m12, (string)mi.Invoke(frm, new object[] { m12, true }));
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Interop.Office.Core;
@@ -53,6 +54,15 @@ namespace Interop.Office.Core.Tests
                 System.Threading.Thread.Sleep(20);
             }
             Assert.True(cond(), "等待超时");
+        }
+
+        //运行 action，期间网络请求经本机 port 端口的代理（注册检查问的是迈迪的注册服务）
+        internal static void WithProxy(int port, Action action)
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            try { action(); }
+            finally { WebRequest.DefaultWebProxy = proxy; }
         }
 
         //运行 action，期间弹出的提示框被点“确定”关掉；返回提示框的文字

@@ -218,7 +218,7 @@ namespace Interop.Office.Core
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(320, 12);
             this.label4.TabIndex = 13;
-            this.label4.Text = "属性写入方式(2:为空时写入 3:为空或默认值时 4:总是)：";
+            this.label4.Text = "模型已有的属性不写入(2:新值为空时 3:为空或默认值时 4:总是 小于2:都写入)：";
             // 
             // numReWriteAttType
             // 

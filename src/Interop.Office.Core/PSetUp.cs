@@ -8,7 +8,7 @@ namespace Interop.Office.Core
     {
         internal static string FirstColName = "规格";
         internal static string ExcelExtension = ".xls";
-        internal static int ReWriteAttType = 2;       //2:属性为空时写入 3:为空或等于默认值时写入 4:总是写入
+        internal static int ReWriteAttType = 2;       //模型已有此属性时不写入：2 新值为空时 3 新值为空或等于默认值时 4 总是；小于2 时总是写入
         internal static int iDecimals = 2;
         internal static bool bIsKg = true;
         internal static bool bSetUniteIsKG = false;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Windows.Forms;
-using Interop.Office.Core;
 
 namespace Md.Plugin.Manager
 {
@@ -31,9 +30,7 @@ namespace Md.Plugin.Manager
         {
             try
             {
-                string url = new cfgInfo().getValue("RegUrl");
-                if (url.Length == 0) url = "http://www.partsportal.example/reg/check.aspx";
-                HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url + "?code=" + strError.Text);
+                HttpWebRequest req = (HttpWebRequest)WebRequest.Create("http://www.partsportal.example/reg/check.aspx?code=" + strError.Text);
                 req.Timeout = 5000;
                 using (WebResponse res = req.GetResponse())
                 using (StreamReader sr = new StreamReader(res.GetResponseStream()))
