@@ -335,7 +335,7 @@ namespace Interop.Office.Core
         {
             if (dtListdat == null)
             {
-                string cDatFile = strTbdat.ToLower().Replace("tb.dat", "list.dat");
+                string cDatFile = System.Text.RegularExpressions.Regex.Replace(strTbdat, "tb\\.dat", "list.dat", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                 if (File.Exists(cDatFile))
                 {
                     backMethod bm = new backMethod();

@@ -15,10 +15,10 @@ namespace Interop.Office.Core.Tests
     {
         static readonly backMethod bm = new backMethod();
 
-        //模型库：一个公司下一个模板目录，files 是模板目录中的文件
+        //模型库（目录名有大写字母）：一个公司下一个模板目录，files 是模板目录中的文件
         static fntWebCompany OpenTemplate(params string[] files)
         {
-            string lib = TestHelper.NewDir("lib");
+            string lib = TestHelper.NewDir("Lib");
             string comp = Path.Combine(lib, "101紧固件", "201测试公司");
             string bbb = Path.Combine(comp, "md_b", "bbb001_六角螺栓");
             Directory.CreateDirectory(bbb);
@@ -106,7 +106,7 @@ namespace Interop.Office.Core.Tests
         [Fact]
         public void TableEditedThroughMenusIsSavedInItsForm()
         {
-            using (fntWebCompany frm = OpenTemplate("tb.dat", bm.mAdd("规格\tL\r\nM10\t20\r\nM12\t25")))
+            using (fntWebCompany frm = OpenTemplate("tb.dat", bm.mAdd("规格\tL\t备注##\r\nM10\t20\tx\r\nM12\t25\ty")))
             {
                 DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
                 dgv.CurrentCell = dgv.Rows[0].Cells[1];
@@ -136,6 +136,12 @@ namespace Interop.Office.Core.Tests
                     TestHelper.PumpUntil(() => "35".Equals(dgv.Rows[1].Cells["L"].Value));
                 });
                 t.Stop();
+                dgv.CurrentCell = dgv.Rows[0].Cells["d1"];
+                TestHelper.WithAlerts(() => TestHelper.Call(frm, "删除选中列ToolStripMenuItem_Click", null, EventArgs.Empty));
+                Assert.Equal(new[] { "规格", "L" }, VisibleHeaders(dgv));
+                dgv.Rows[0].Selected = true;
+                TestHelper.WithAlerts(() => TestHelper.Call(frm, "删除行ToolStripMenuItem_Click", null, EventArgs.Empty));
+                dgv.Refresh();
                 TestHelper.Call(frm, "保存数据ToolStripMenuItem_Click", null, EventArgs.Empty);
 
                 string saved = File.ReadAllText(Tbdat(frm));
@@ -143,8 +149,7 @@ namespace Interop.Office.Core.Tests
                 bool b2 = true;
                 DataTable dt = bm.readDatFileToTB(Tbdat(frm), ref b2);
                 Assert.False(b2);
-                Assert.Equal("规格,d1,L", string.Join(",", new[] { dt.Columns[0].ColumnName, dt.Columns[1].ColumnName, dt.Columns[2].ColumnName }));
-                Assert.Equal("30", dt.Rows[0]["L"]);
+                Assert.Equal("规格\tL\t备注##\r\nM12\t35\ty", bm.ChangeTBToString(dt));
             }
         }
 

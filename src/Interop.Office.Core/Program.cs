@@ -13,6 +13,7 @@ namespace Interop.Office.Core
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             AllData.iSwApp = new SldWorks();
+            PSetUp.LoadSetting();
             if (args.Length > 0 && args[0].ToLower().EndsWith(".dat"))
                 Application.Run(new ZFileType.MainForm(args[0]));
             else

@@ -24,8 +24,9 @@ namespace Interop.Office.Core
                 StringOperate.Alert("请输入要替换的字符串！");
                 return;
             }
+            dgv.EndEdit();
             int iCount = 0;
-            foreach (DataGridViewRow dr in dgv.Rows)
+            foreach (DataGridViewRow dr in new System.Collections.ArrayList(dgv.Rows))
             {
                 DataGridViewCell cell = dr.Cells[colName];
                 if (cell.Value == null || cell.Value.ToString().IndexOf(txtOld.Text) == -1) continue;

@@ -105,7 +105,7 @@ namespace Interop.Office.Core
             LoadTopTreeNode();
         }
 
-        //载入属性栏：全局属性表中的属性，数值取企业配置(cmp.cfg)中的默认值，再按选中的规格更新
+        //载入属性栏：全局属性表中的属性和本节点尺寸表(dot.dat)中标记的属性（隐藏的除外），数值取企业配置(cmp.cfg)中的默认值，再按选中的规格更新
         private void LoadTreeCompanyPPT()
         {
             bAtLoadingDgvPPt = true;
@@ -120,6 +120,13 @@ namespace Interop.Office.Core
                 foreach (DataRow dr in dtPPT.Rows)
                 {
                     LoadOnePPt(dr, false, true, false);
+                }
+            }
+            if (dtDim != null)
+            {
+                foreach (DataRow dr in dtDim.Rows)
+                {
+                    if (!new DGVRowInfo(dr).bHidden) LoadOnePPt(dr, true, true, false);
                 }
             }
             cfgInfo ci = new cfgInfo();

@@ -12,6 +12,7 @@ namespace Md.Plugin.Kernal
         internal static int LoginID = 0;
         internal static bool bOnline = false;
         internal static bool bStopDown = false;
+        private static int iDowning = 0;     //正在进行的下载数：下载中处理消息时又开始的下载（Mono 的树在鼠标抬起时再次选中节点）不清除停止
         internal static Hashtable htWebCfg = new Hashtable();
         internal static Hashtable htWebParams = new Hashtable();
 
@@ -33,10 +34,10 @@ namespace Md.Plugin.Kernal
             }
         }
 
-        //下载到本机缓存，进度显示在 pb 上，bStopDown 为 true 时停止；成功返回 ""，否则返回出错的原因
+        //下载到本机缓存，进度显示在 pb 上，bStopDown 为 true 时停止（连同其中又开始的下载）；成功返回 ""，否则返回出错的原因
         internal string WebDownFile(string webPath, string clientFullPath, ToolStripProgressBar pb, long lServerSize)
         {
-            bStopDown = false;
+            if (iDowning++ == 0) bStopDown = false;
             string tmpFile = clientFullPath + ".down";
             try
             {
@@ -75,6 +76,7 @@ namespace Md.Plugin.Kernal
             }
             finally
             {
+                iDowning--;
                 ShowProgress(pb, 0, false);
             }
         }

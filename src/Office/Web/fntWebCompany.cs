@@ -88,6 +88,7 @@ namespace Interop.Office.Core
             DataTable dt = (DataTable)this.dgvMain.DataSource;
             if (!dt.Columns.Contains(columnName))
             {
+                this.dgvMain.DataSource = null;
                 dt.Columns.Add(columnName, typeof(string));
                 dt.Columns[columnName].SetOrdinal(0);
                 this.dgvMain.DataSource = dt;
@@ -277,6 +278,7 @@ namespace Interop.Office.Core
                 if (Directory.Exists(newFullName))
                 {
                     StringOperate.Alert("目录已经存在！请重新输入名称");
+                    e.CancelEdit = true;
                     this.tv1List.LabelEdit = true;
                     e.Node.Name = oldNodeName;
                     e.Node.Text = oldName;
@@ -728,7 +730,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            string filePath = this.FFtn.strTbdat.ToLower().Replace("tb.dat", "list.dat");
+                            string filePath = System.Text.RegularExpressions.Regex.Replace(this.FFtn.strTbdat, "tb\\.dat", "list.dat", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                             DataTable tb;
                             if (File.Exists(filePath))
                             {
@@ -767,6 +769,7 @@ namespace Interop.Office.Core
 
         private void 把此列的值设为整数或小数MenuItem_Click(object sender, EventArgs e)
         {
+            this.dgvMain.EndEdit();
             if (this.dgvMain.SelectedCells.Count <= 0)
             {
                 return;
@@ -819,6 +822,7 @@ namespace Interop.Office.Core
 
         private void 删除每行都为空的列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.dgvMain.CurrentCell = null;
             for (int i = this.dgvMain.Columns.Count - 1; i >= 0; i--)
             {
                 DataGridViewColumn col = this.dgvMain.Columns[i];
@@ -839,6 +843,7 @@ namespace Interop.Office.Core
                     sourceTB.Columns.Remove(col.Name);
                 }
             }
+            this.ReBindDGV((DataTable)this.dgvMain.DataSource);
         }
 
         private void btnPrintScreen_Click(object sender, EventArgs e)

@@ -534,8 +534,10 @@ namespace Interop.Office.Core
                 {
                     for (int i = this.dgvMain.SelectedRows.Count - 1; i >= 0; i--)
                     {
-                        this.dgvMain.Rows.Remove(this.dgvMain.SelectedRows[i]);
+                        DataRow dr = ((DataRowView)this.dgvMain.SelectedRows[i].DataBoundItem).Row;
+                        dr.Table.Rows.Remove(dr);
                     }
+                    this.dgvMain.CancelEdit();
                 }
             }
         }
@@ -554,8 +556,9 @@ namespace Interop.Office.Core
                 int colIndex = dgvc.ColumnIndex;
                 string name = this.dgvMain.Columns[colIndex].Name;
                 DataTable tb = (DataTable)this.dgvMain.DataSource;
+                this.dgvMain.DataSource = null;
                 tb.Columns.RemoveAt(colIndex);
-                this.dgvMain.DataSource = tb;
+                this.ReBindDGV(tb);
                 this.dgvMain.Refresh();
 
                 if (this.bInDT1 && this.dtDim != null)
@@ -597,7 +600,7 @@ namespace Interop.Office.Core
                     DataColumn dc = tb.Columns[colIndex];
                     string oldColName = dc.ColumnName;
                     dc.Caption = dc.ColumnName = colName;
-                    this.dgvMain.DataSource = tb;
+                    this.ReBindDGV(tb);
                     this.dgvMain.Refresh();
                     if (this.bInDT1 && this.dtDim != null)
                     {//在修改数据表的列名称时，对应的尺寸表也同时更新
@@ -620,6 +623,7 @@ namespace Interop.Office.Core
         /// <param name="e"></param>
         private void 向前移动列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.dgvMain.EndEdit();
             if (this.dgvMain.SelectedCells.Count <= 0) return;
             DataGridViewCell dgvc = this.dgvMain.SelectedCells[0];
             int colIndex = dgvc.ColumnIndex;
@@ -638,6 +642,7 @@ namespace Interop.Office.Core
         /// <param name="e"></param>
         private void 向后移动列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.dgvMain.EndEdit();
             if (this.dgvMain.SelectedCells.Count <= 0) return;
             DataGridViewCell dgvc = this.dgvMain.SelectedCells[0];
             int colIndex = dgvc.ColumnIndex;

@@ -221,6 +221,7 @@ namespace Interop.Office.Core {
             // 
             // dgvMain
             // 
+            this.dgvMain.AllowDrop = true;
             this.dgvMain.AllowUserToAddRows = false;
             this.dgvMain.AllowUserToDeleteRows = false;
             this.dgvMain.AllowUserToOrderColumns = true;
@@ -1153,7 +1154,7 @@ namespace Interop.Office.Core {
             this.toolStripProgressBar1.Name = "toolStripProgressBar1";
             this.toolStripProgressBar1.Size = new System.Drawing.Size(200, 16);
             this.toolStripProgressBar1.Visible = false;
-            this.toolStripProgressBar1.Click += new System.EventHandler(this.toolStripProgressBar1_Click);
+            this.toolStripProgressBar1.ProgressBar.Click += new System.EventHandler(this.toolStripProgressBar1_Click);
             // 
             // toolStatuslbl
             // 

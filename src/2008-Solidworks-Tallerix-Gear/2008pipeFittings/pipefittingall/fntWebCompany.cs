@@ -125,6 +125,12 @@ namespace Interop.Office.Core
                     }
                 }
             }
+            ShowDT();
+        }
+
+        //显示数据表 dt：隐藏列、属性列和下拉列表列，再载入属性栏
+        private void ShowDT()
+        {
             bInDT1 = true;
             atLoadingTreeNode = true;
             dgvMain.CurrentCell = null;
@@ -267,6 +273,19 @@ namespace Interop.Office.Core
             }
 
             LoadTreeCompanyPPT();
+        }
+
+        //表的列删除或改名后重新绑定表格（Mono 的表格不随之更新）：数据表由 ShowDT 重新显示
+        private void ReBindDGV(DataTable tb)
+        {
+            dgvMain.DataSource = null;
+            if (!bInDT1)
+            {
+                dgvMain.DataSource = tb;
+                return;
+            }
+            dt = tb;
+            ShowDT();
         }
         private void SetTechInfo()
         {
@@ -871,6 +890,7 @@ namespace Interop.Office.Core
                 if (bLibIsWeb)
                 {
                     string webPath = "http://www.partsportal.example/MD/" + FullPath.Replace('\\', '/');
+                    tv1List.Capture = false;
                     string s1 = tsweb.WebDownFile(webPath, ClientFullPath, toolStripProgressBar1, lServerSize);
                     CheckAndDownFile_DownOK = (s1 == "");
                     return s1;

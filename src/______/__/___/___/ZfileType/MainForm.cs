@@ -51,7 +51,16 @@ namespace ZFileType
             DataTable dt = bk.readDatFileToTB(FilePath, ref bSaveAsOnlyReg);
             this.dgvMain.Rows.Clear();
             this.dgvMain.Columns.Clear();
+            ReBindDGV(dt);
+        }
+
+        //表的列删除或改名后重新绑定表格（Mono 的表格不随之更新），注册提示列不显示
+        private void ReBindDGV(DataTable dt)
+        {
+            this.dgvMain.DataSource = null;
+            this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             this.dgvMain.DataSource = dt;
+            this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 
             if (dgvMain.Columns.Contains("注册提示:"))
             {
@@ -92,7 +101,9 @@ namespace ZFileType
         {
             if (dgvMain.SelectedRows.Count <= 0) return;
             DataGridViewRow currentRow = dgvMain.SelectedRows[0];
-            dgvMain.Rows.Remove(currentRow);
+            DataRow dataRow = ((DataRowView)currentRow.DataBoundItem).Row;
+            dataRow.Table.Rows.Remove(dataRow);
+            dgvMain.CancelEdit();
         }
         private void 添加行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -114,8 +125,9 @@ namespace ZFileType
             DataGridViewCell currentCell = dgvMain.SelectedCells[0];
             int colIndex = currentCell.ColumnIndex;
             DataTable data = (DataTable)dgvMain.DataSource;
+            this.dgvMain.DataSource = null;
             data.Columns.RemoveAt(colIndex);
-            this.dgvMain.DataSource = data;
+            ReBindDGV(data);
             this.dgvMain.Refresh();
         }
         /// <summary>
@@ -258,13 +270,14 @@ namespace ZFileType
                 var data = (DataTable)dgvMain.DataSource;
                 var tableViewColumn = data.Columns[colIndex];
                 tableViewColumn.Caption = tableViewColumn.ColumnName = colName;
-                dgvMain.DataSource = data;
+                ReBindDGV(data);
                 dgvMain.Refresh();
             }
         }
 
         private void 前移动列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dgvMain.EndEdit();
             if (dgvMain.SelectedCells.Count <= 0) return;
             DataGridViewCell currentCell = dgvMain.SelectedCells[0];
             int colIndex = currentCell.ColumnIndex;
@@ -279,6 +292,7 @@ namespace ZFileType
 
         private void 向后移动列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dgvMain.EndEdit();
             if (dgvMain.SelectedCells.Count <= 0) return;
             DataGridViewCell currentCell = dgvMain.SelectedCells[0];
             int colIndex = currentCell.ColumnIndex;
@@ -306,6 +320,7 @@ namespace ZFileType
         }
          private void 把列值相同的改为同上ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dgvMain.EndEdit();
             foreach(DataGridViewColumn dataGridViewColumn in dgvMain.Columns)
             {
                 if (dataGridViewColumn.ValueType != typeof ( string )) continue;
@@ -322,6 +337,7 @@ namespace ZFileType
         }
         private void 删除每行都为空的列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            dgvMain.CurrentCell = null;
             for (int colIndex = dgvMain.Columns.Count - 1; colIndex >=0; colIndex--)
             {
                 DataGridViewColumn dataGridViewColumn = dgvMain.Columns[colIndex];
@@ -342,6 +358,7 @@ namespace ZFileType
                     currentTableData.Columns.Remove(dataGridViewColumn.Name);
                 }
             }
+            ReBindDGV((DataTable)dgvMain.DataSource);
         }
         #endregion    //菜单
 
