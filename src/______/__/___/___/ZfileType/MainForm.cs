@@ -54,7 +54,7 @@ namespace ZFileType
             ReBindDGV(dt);
         }
 
-        //表的列删除或改名后重新绑定表格（Mono 的表格不随之更新），注册提示列不显示
+        //绑定表格，注册提示列不显示：打开文件时，以及表的列删除或改名后（Mono 的表格不随之更新）
         private void ReBindDGV(DataTable dt)
         {
             this.dgvMain.DataSource = null;
