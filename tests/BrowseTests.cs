@@ -21,7 +21,7 @@ namespace Interop.Office.Core.Tests
             File.WriteAllText(Path.Combine(md_b, "aaa001_螺栓", "M10.SLDPRT.tb.dat"), "规格\tL\tK\r\nM10\t40\t7");
             File.WriteAllText(Path.Combine(md_b, "aaa001_螺栓", "M10.SLDPRT.dot.dat"), "colname\tdimname\tInPPt\tHidden\r\nL\tD1@草图1\tTrue\t\r\nK\tD2@草图1\tTrue\tTrue");
             File.WriteAllText(Path.Combine(md_b, "ddd001_垫圈", "平垫圈.tb.dat"), "");
-            File.WriteAllText(Path.Combine(lib, "101紧固件", "201测试公司", "cmp.cfg"), "生产厂家=测试公司\n");
+            File.WriteAllText(Path.Combine(lib, "101紧固件", "201测试公司", "cmp.cfg"), "生产厂家=测试公司\n材料=45\n");
             TestHelper.NewStartUp(lib);
 
             using (fntWebCompany frm = new fntWebCompany())
@@ -53,6 +53,7 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal(new ArrayList { "m10.sldprt", "m10.sldprt.dot.dat", "m10.sldprt.tb.dat", "组件.sldasm" }, ti.arFiles);
                 Assert.Equal("测试公司", ((fntWebCompany)frm).GetDGVValue("生产厂家"));
                 Assert.Equal("M10", ((fntWebCompany)frm).GetDGVValue("名称"));
+                Assert.Equal("45", frm.GetDGVValue("材料"));
                 Assert.Equal("40", frm.GetDGVValue("L"));
                 Assert.Null(frm.GetDGVValueRow("K"));
             }

@@ -48,13 +48,15 @@ namespace Interop.Office.Core.Tests
         }
 
         [Fact]
-        public void TemplateTableShowsVisibleColumnsAndListItems()
+        public void TemplateTableShowsVisibleColumnsAndListItemsAfterEmptyColumnsAreDeleted()
         {
             using (fntWebCompany frm = OpenTemplate(
-                "tb.dat", "规格\tL\t备注##\t#材质\t类型#$\t类型#$data\r\nM10\t20\tx\t钢\t6\t8~10\r\nM12\t25\ty\t铜\tA\t0\r\n",
+                "tb.dat", "规格\tL\t备注##\t#材质\t类型#$\t类型#$data\t空\r\nM10\t20\tx\t钢\t6\t8~10\t\r\nM12\t25\ty\t铜\tA\t0\t\r\n",
                 "list.dat", "类型#$\r\n6\r\n8\r\n10\r\n12\r\n"))
             {
                 DataGridView dgv = (DataGridView)TestHelper.Get(frm, "dgvMain");
+                TestHelper.Call(frm, "删除每行都为空的列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.False(((DataTable)dgv.DataSource).Columns.Contains("空"));
                 Assert.Equal(new[] { "规格", "L", "材质", "类型" }, VisibleHeaders(dgv));
                 DataGridViewComboBoxCell c0 = (DataGridViewComboBoxCell)dgv.Rows[0].Cells["类型#$"];
                 Assert.Equal(new[] { "6", "8", "10" }, (string[])c0.DataSource);
@@ -157,13 +159,31 @@ namespace Interop.Office.Core.Tests
         public void DatEditorSavesARegisteredOnlyTableInItsForm()
         {
             string path = Path.Combine(TestHelper.NewDir("dat"), "tb.dat");
-            File.WriteAllText(path, bm.mAdd2("规格\tL\r\nM10\t20"));
+            File.WriteAllText(path, bm.mAdd2("规格\tL\r\nM10\t21\r\nM8\t12\r\nM12\t25\r\nM6\t10"));
             using (ZFileType.MainForm mf = new ZFileType.MainForm(path))
             {
                 mf.Show();
                 DataGridView dgv = (DataGridView)TestHelper.Get(mf, "dgvMain");
                 Assert.False(dgv.Columns["注册提示:"].Visible);
-                ((DataTable)dgv.DataSource).Rows[0]["L"] = "22";
+                //排序后的表格中替换（行的次序随之改变），再把列后移：表头和数据一起移动，移动的单元格被选中
+                dgv.Sort(dgv.Columns["L"], System.ComponentModel.ListSortDirection.Ascending);
+                dgv.CurrentCell = dgv.Rows[1].Cells["L"];
+                Application.DoEvents();
+                TestHelper.Call(mf, "把列的值字符串替换ToolStripMenuItem_Click", null, EventArgs.Empty);
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!(f is StrReplace)) continue;
+                    ((TextBox)TestHelper.Get(f, "txtOld")).Text = "1";
+                    ((TextBox)TestHelper.Get(f, "txtNew")).Text = "3";
+                    var texts = TestHelper.WithAlerts(() => ((Button)TestHelper.Get(f, "btnReplace")).PerformClick());
+                    Assert.Equal(new[] { "共替换了 3 个单元格。" }, texts.ToArray());
+                    break;
+                }
+                dgv.CurrentCell = dgv.Rows[1].Cells["规格"];
+                TestHelper.Call(mf, "向后移动列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("规格", dgv.Columns[1].HeaderText);
+                Assert.Equal("M12", dgv.Rows[1].Cells[1].Value);
+                Assert.Same(dgv.Rows[1].Cells[1], Assert.Single(dgv.SelectedCells));
                 TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
             }
             Assert.True(bm.bAdd2(path));
@@ -171,7 +191,7 @@ namespace Interop.Office.Core.Tests
             DataTable dt = bm.readDatFileToTB(path, ref b2);
             Assert.True(b2);
             Assert.Equal(3, dt.Columns.Count);
-            Assert.Equal("22", dt.Rows[0]["L"]);
+            Assert.Equal("L\t规格\r\n23\tM10\r\n32\tM8\r\n25\tM12\r\n30\tM6", bm.ChangeTBToString(dt));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Interop.Office.Core
@@ -26,13 +27,19 @@ namespace Interop.Office.Core
             }
             dgv.EndEdit();
             int iCount = 0;
-            foreach (DataGridViewRow dr in new System.Collections.ArrayList(dgv.Rows))
+            //在绑定的表中替换：排序的表格每改一个值都会重建行（Mono），其间不开编辑框，以免旧的编辑值写到别的行；表格开始的行编辑先结束
+            DataTable tb = (DataTable)dgv.DataSource;
+            DataGridViewEditMode editMode = dgv.EditMode;
+            dgv.EditMode = DataGridViewEditMode.EditProgrammatically;
+            foreach (DataRow dr in tb.Rows)
             {
-                DataGridViewCell cell = dr.Cells[colName];
-                if (cell.Value == null || cell.Value.ToString().IndexOf(txtOld.Text) == -1) continue;
-                cell.Value = cell.Value.ToString().Replace(txtOld.Text, txtNew.Text);
+                dr.EndEdit();
+                string value = dr[colName].ToString();
+                if (value.IndexOf(txtOld.Text) == -1) continue;
+                dr[colName] = value.Replace(txtOld.Text, txtNew.Text);
                 iCount++;
             }
+            dgv.EditMode = editMode;
             StringOperate.Alert("共替换了 " + iCount + " 个单元格。");
             Close();
         }

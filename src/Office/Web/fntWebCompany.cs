@@ -822,7 +822,8 @@ namespace Interop.Office.Core
 
         private void 删除每行都为空的列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.dgvMain.CurrentCell = null;
+            DataTable sourceTB = (DataTable)this.dgvMain.DataSource;
+            List<string> delNames = new List<string>();
             for (int i = this.dgvMain.Columns.Count - 1; i >= 0; i--)
             {
                 DataGridViewColumn col = this.dgvMain.Columns[i];
@@ -838,12 +839,12 @@ namespace Interop.Office.Core
                 }
                 if (canDel)
                 {
-                    this.dgvMain.Columns.Remove(col);
-                    DataTable sourceTB = (DataTable)this.dgvMain.DataSource;
-                    sourceTB.Columns.Remove(col.Name);
+                    delNames.Add(col.Name);
                 }
             }
-            this.ReBindDGV((DataTable)this.dgvMain.DataSource);
+            this.dgvMain.DataSource = null;
+            foreach (string name in delNames) sourceTB.Columns.Remove(name);
+            this.ReBindDGV(sourceTB);
         }
 
         private void btnPrintScreen_Click(object sender, EventArgs e)

@@ -632,7 +632,8 @@ namespace Interop.Office.Core
             this.dgvMain.Columns[colIndex].DisplayIndex = this.dgvMain.Columns[colIndex].DisplayIndex - 1;
             DataTable tb = (DataTable)this.dgvMain.DataSource;
             tb.Columns[colIndex].SetOrdinal(tb.Columns[colIndex].Ordinal - 1);
-            this.dgvMain.Rows[rowIndex].Cells[colIndex - 1].Selected = true;
+            this.ReBindDGV(tb);
+            this.dgvMain.CurrentCell = this.dgvMain.Rows[rowIndex].Cells[colIndex - 1];
         }
 
         /// <summary>
@@ -651,7 +652,8 @@ namespace Interop.Office.Core
             this.dgvMain.Columns[colIndex].DisplayIndex = this.dgvMain.Columns[colIndex].DisplayIndex + 1;
             DataTable tb = (DataTable)this.dgvMain.DataSource;
             tb.Columns[colIndex].SetOrdinal(tb.Columns[colIndex].Ordinal + 1);
-            this.dgvMain.Rows[rowIndex].Cells[colIndex + 1].Selected = true;
+            this.ReBindDGV(tb);
+            this.dgvMain.CurrentCell = this.dgvMain.Rows[rowIndex].Cells[colIndex + 1];
         }
 
 

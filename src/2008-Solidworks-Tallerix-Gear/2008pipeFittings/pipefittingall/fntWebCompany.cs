@@ -275,7 +275,7 @@ namespace Interop.Office.Core
             LoadTreeCompanyPPT();
         }
 
-        //表的列删除或改名后重新绑定表格（Mono 的表格不随之更新）：数据表由 ShowDT 重新显示
+        //表的列删除、改名或移动后重新绑定表格（Mono 的表格不随之更新）：数据表由 ShowDT 重新显示
         private void ReBindDGV(DataTable tb)
         {
             dgvMain.DataSource = null;

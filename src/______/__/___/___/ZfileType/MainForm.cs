@@ -54,7 +54,7 @@ namespace ZFileType
             ReBindDGV(dt);
         }
 
-        //绑定表格，注册提示列不显示：打开文件时，以及表的列删除或改名后（Mono 的表格不随之更新）
+        //绑定表格，注册提示列不显示：打开文件时，以及表的列删除、改名或移动后（Mono 的表格不随之更新）
         private void ReBindDGV(DataTable dt)
         {
             this.dgvMain.DataSource = null;
@@ -287,7 +287,8 @@ namespace ZFileType
 
             var data = (DataTable)dgvMain.DataSource;
             data.Columns[colIndex].SetOrdinal(data.Columns[colIndex].Ordinal - 1);
-            dgvMain.Rows[rowIndex].Cells[colIndex -1].Selected = true;
+            ReBindDGV(data);
+            dgvMain.CurrentCell = dgvMain.Rows[rowIndex].Cells[colIndex -1];
         }
 
         private void 向后移动列ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -303,7 +304,8 @@ namespace ZFileType
             var data = (DataTable)dgvMain.DataSource;
           
             data.Columns[colIndex].SetOrdinal(data.Columns[colIndex].Ordinal +1);
-            dgvMain.Rows[rowIndex].Cells[colIndex + 1].Selected = true;
+            ReBindDGV(data);
+            dgvMain.CurrentCell = dgvMain.Rows[rowIndex].Cells[colIndex + 1];
         }
         
         private void 把列的值字符串替换ToolStripMenuItem_Click(object sender, EventArgs e)
