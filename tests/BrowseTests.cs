@@ -21,6 +21,7 @@ namespace Interop.Office.Core.Tests
             File.WriteAllText(Path.Combine(md_b, "aaa001_螺栓", "M10.SLDPRT.tb.dat"), "规格\tL\tK\r\nM10\t40\t7");
             File.WriteAllText(Path.Combine(md_b, "aaa001_螺栓", "M10.SLDPRT.dot.dat"), "colname\tdimname\tInPPt\tHidden\r\nL\tD1@草图1\tTrue\t\r\nK\tD2@草图1\tTrue\tTrue");
             File.WriteAllText(Path.Combine(md_b, "ddd001_垫圈", "平垫圈.tb.dat"), "");
+            File.WriteAllText(Path.Combine(md_b, "bbb001_六角螺栓", "说明"), "");
             File.WriteAllText(Path.Combine(lib, "101紧固件", "201测试公司", "cmp.cfg"), "生产厂家=测试公司\n材料=45\n");
             TestHelper.NewStartUp(lib);
 
@@ -56,6 +57,14 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal("45", frm.GetDGVValue("材料"));
                 Assert.Equal("40", frm.GetDGVValue("L"));
                 Assert.Null(frm.GetDGVValueRow("K"));
+
+                //没有 tb.dat 的模板目录，文件名里没有点也列出零件表
+                tv.SelectedNode = comp.Nodes[1];
+                Assert.Equal(3, ((DataGridView)TestHelper.Get(frm, "dgvMain")).Columns.Count);
+
+                //窗口关闭后载入树的线程才完成：不再回到窗口
+                frm.Dispose();
+                TestHelper.Call(frm, "ThreadProc");
             }
         }
 

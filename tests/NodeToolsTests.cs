@@ -114,6 +114,12 @@ namespace Interop.Office.Core.Tests
                 Assert.False(Directory.Exists(Path.Combine(md_b, "aaa001_螺钉")));
                 Assert.Equal(new[] { "螺柱", "垫圈" }, Texts(comp));
 
+                //ccc 目录改为 ddd 类节点
+                Directory.CreateDirectory(Path.Combine(md_b, "ccc001_组件"));
+                tv.SelectedNode = comp.Nodes.Add("md_b\\ccc001_组件", "组件", 0, 1);
+                Answer(DialogResult.Yes, () => TestHelper.Call(frm, "把此节点改为dddToolStripMenuItem_Click", null, null));
+                Assert.True(Directory.Exists(Path.Combine(md_b, "ddd001_组件")));
+
                 //删除企业节点：回答否时不变，回答是时删除企业目录
                 tv.SelectedNode = comp;
                 Answer(DialogResult.No, () => TestHelper.Call(frm, "删除节点ToolStripMenuItem_Click", null, null));

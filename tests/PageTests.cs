@@ -80,6 +80,12 @@ namespace Interop.Office.Core.Tests
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { png });
                 Answer(DialogResult.OK, () => TestHelper.Call(frm, "dgvMain_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All)));
                 Assert.True(File.Exists(Path.Combine(bbb, "Picture.png")));
+                //节点已有 Picture.jpg：拖入的 jpg 替换它
+                string jpg = Path.ChangeExtension(png, ".jpg");
+                Pic(jpg, 50, 50, ImageFormat.Jpeg);
+                data = new DataObject(DataFormats.FileDrop, new[] { jpg });
+                Answer(DialogResult.OK, () => TestHelper.Call(frm, "dgvMain_DragDrop", null, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All)));
+                using (Image img = Image.FromFile(Path.Combine(bbb, "Picture.jpg"))) Assert.Equal(50, img.Width);
                 tab.SelectedIndex = 1;
                 TestHelper.Call(frm, "btnRefreshWeb_Click", null, null);
                 Assert.Contains("<img id='img_Picture2' src=\"Picture.png\" />", File.ReadAllText(Path.Combine(bbb, "descA.htm")));

@@ -132,6 +132,7 @@ namespace Interop.Office.Core.Tests
                 t.Start();
                 TestHelper.Call(frm, "插入新列ToolStripMenuItem_Click", null, EventArgs.Empty);
                 dgv.CurrentCell = dgv.Rows[0].Cells["L"];
+                Assert.Equal(new[] { "此列名已经存在,无法插入!" }, TestHelper.WithAlerts(() => TestHelper.Call(frm, "插入新列ToolStripMenuItem_Click", null, EventArgs.Empty)));
                 TestHelper.WithAlerts(() =>
                 {
                     TestHelper.Call(frm, "把列的值字符串替换ToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -152,6 +153,11 @@ namespace Interop.Office.Core.Tests
                 DataTable dt = bm.readDatFileToTB(Tbdat(frm), ref b2);
                 Assert.False(b2);
                 Assert.Equal("规格\tL\t备注##\r\nM12\t35\ty", bm.ChangeTBToString(dt));
+                //保存后改的值：切到尺寸表再切回来还在
+                ((DataTable)dgv.DataSource).Rows[0]["L"] = "40";
+                TestHelper.Call(frm, "TableChangeToolbtn_Click", new ToolStripMenuItem(), EventArgs.Empty);
+                TestHelper.Call(frm, "TableChangeToolbtn_Click", new ToolStripMenuItem(), EventArgs.Empty);
+                Assert.Equal("40", ((DataTable)dgv.DataSource).Rows[0]["L"]);
             }
         }
 

@@ -61,8 +61,14 @@ namespace Interop.Office.Core.Tests
                 TestHelper.Call(frm, "保存数据ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.StartsWith("MDDAT1:", File.ReadAllText(Path.Combine(root, "MD3DParts", "101紧固件", "201测试公司", "md_b", "aaa001_螺栓", "M10.SLDPRT.tb.dat")));
 
-                TestHelper.WithAlerts(() => TestHelper.Call(frm, "treeView1_AfterLabelEdit", tv, new NodeLabelEditEventArgs(folder, "螺母")));
+                //本地已有同名目录：改名被拒，服务器上的目录也不改
                 string md_b = Path.Combine(root, "MD3DParts", "101紧固件", "201测试公司", "md_b");
+                Directory.CreateDirectory(Path.Combine(cache, "101紧固件", "201测试公司", "md_b", "aaa001_螺帽"));
+                tv.SelectedNode = folder;
+                TestHelper.Call(frm, "重命名节点ToolStripMenuItem_Click", null, null);
+                TestHelper.WithAlerts(() => TestHelper.Call(frm, "treeView1_AfterLabelEdit", tv, new NodeLabelEditEventArgs(folder, "螺帽")));
+                Assert.False(Directory.Exists(Path.Combine(md_b, "aaa001_螺帽")));
+                TestHelper.WithAlerts(() => TestHelper.Call(frm, "treeView1_AfterLabelEdit", tv, new NodeLabelEditEventArgs(folder, "螺母")));
                 Assert.True(File.Exists(Path.Combine(md_b, "aaa001_螺母", "M10.SLDPRT.tb.dat")));
                 Assert.False(Directory.Exists(Path.Combine(md_b, "aaa001_螺栓")));
             }

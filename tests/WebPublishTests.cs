@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -37,10 +39,10 @@ namespace Interop.Office.Core.Tests
         {
             TreeView tv1 = new TreeView(), tv2 = new TreeView();
             TreeViewSerializer tvs = new TreeViewSerializer();
-            tvs.LoadTreeViewData(tv1, file);
+            Hashtable ps = tvs.LoadTreeViewData(tv1, file);
             string copy = Path.Combine(TestHelper.NewDir("tv"), "tvv6.mdzip");
             tvs.SaveTreeViewData(tv1, copy);
-            tvs.LoadTreeViewData(tv2, copy);
+            Assert.Equal(ps, tvs.LoadTreeViewData(tv2, copy));
             Assert.Equal(Dump(tv1.Nodes), Dump(tv2.Nodes));
             return tv1;
         }
@@ -48,6 +50,11 @@ namespace Interop.Office.Core.Tests
         [Fact]
         public void SerializedTreesCarryCompanyIDsAndFilesAndLoadBackTheSame()
         {
+            //树的参数（根元素的属性）读入再写出后还在
+            string withPs = Path.Combine(TestHelper.NewDir("ps"), "tvv6.mdzip");
+            using (StreamWriter sw = new StreamWriter(new GZipStream(File.Create(withPs), CompressionMode.Compress)))
+                sw.Write("<TreeView tabIndex=\"1\"><n k=\"a\" t=\"a\" i=\"0\" s=\"0\" /></TreeView>");
+            LoadSaveLoad(withPs);
             TreeView tv = LoadSaveLoad(Path.Combine(pf.comp, "tvv6.mdzip"));
             Assert.Equal("螺栓|0 M10|5 六角螺栓|3 files|-1", string.Join(" ", Array.ConvertAll(new[] { tv.Nodes[0], tv.Nodes[0].Nodes[0], tv.Nodes[1], tv.Nodes[2] }, n => n.Text + "|" + n.ImageIndex)));
             TreeNode tb = new TreeViewSerializer().GetNodeByFullPath("files\\md_b\\bbb001_六角螺栓\\TB.DAT", tv);
@@ -57,8 +64,21 @@ namespace Interop.Office.Core.Tests
             TreeNode company = top.Nodes[0].Nodes[0];
             Assert.Equal("测试公司", company.Text);
             Assert.Equal("CompID:" + pf.Count("select CompID from AComp where name='测试公司'"), company.ToolTipText);
+            //字符串数组的调用：每个参数调用一次
+            Assert.Equal(new object[] { pf.Count("select CompID from AComp where name='测试公司'"), 0 },
+                new WebServiceRef().InvokeWebService(WebServiceRef.url_Mgr, "Mgr", "getCompIDByName", new[] { "测试公司", "无此企业" }));
             Assert.Equal("Temp", company.Nodes[0].Text);
             Assert.Equal(new[] { "201测试公司:" }, new TreeViewSerializer().GetFileAndFolderNames("MD3DParts\\101紧固件", top));
+
+            //只生成所选企业的树文件（问题都回答“否”）：临时的 files 节点不留在树上
+            string aaa, bbb;
+            TreeView tv2;
+            using (fntWebCompany frm = NodeLib.Open(NodeLib.Lib(out aaa, out bbb), out tv2))
+            {
+                tv2.SelectedNode = tv2.Nodes[0].Nodes[0];
+                NodeLib.Answer(DialogResult.No, () => TestHelper.Call(frm, "生成序列化数据ToolStripMenuItem_Click", null, null));
+                Assert.False(tv2.Nodes[0].Nodes[0].Nodes.ContainsKey("files"));
+            }
         }
 
         [Fact]

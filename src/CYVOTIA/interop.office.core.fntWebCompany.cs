@@ -505,7 +505,7 @@ namespace Interop.Office.Core
                         }
                         catch (Exception msg)
                         {
-                            StringOperate.AlertDebug(msg.Message);
+                            StringOperate.Alert("收藏失败：" + msg.Message);
                         }
                     }
                     else
@@ -540,7 +540,8 @@ namespace Interop.Office.Core
             }
             MyInvoke mInvoke = new MyInvoke(this.ThreadCompleted);
             //invokes ThreadCompleted method on the UI thread
-            this.BeginInvoke(mInvoke);
+            try { this.BeginInvoke(mInvoke); }
+            catch (InvalidOperationException) { } //窗口已经关闭
         }
         private void ThreadCompleted()
         {
@@ -639,14 +640,16 @@ namespace Interop.Office.Core
                 {
                     tnFind.Expand();
                     string strFind = arrWebUrl[i].Replace("md_b_", "md_b\\").ToLower();
+                    TreeNode tnNext = null; //找不到这一级时不再往下找
                     foreach (TreeNode tn1 in tnFind.Nodes)
                     {
                         if (tn1.Name.ToLower() == strFind)
                         {
-                            tnFind = tn1;
+                            tnNext = tn1;
                             break;
                         }
                     }
+                    tnFind = tnNext;
                     if (tnFind == null)
                     {
                         break;

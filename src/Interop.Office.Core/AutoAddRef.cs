@@ -128,6 +128,7 @@ namespace Interop.Office.Core
                 foreach (DataRow dr in dbm.DBTable("select * from [image]").Rows)
                 {
                     string file = compPath + dr["path"].ToString().TrimStart('\\', '/');
+                    if (Array.IndexOf(file.Substring(TNInfoWeb.strBasePath.Length).Split('\\', '/'), "..") != -1) throw new Exception("文件不在模型库的企业目录中：" + file);
                     Directory.CreateDirectory(Path.GetDirectoryName(file));
                     File.WriteAllBytes(file, dr["obj"] as byte[] ?? new byte[0]);
                     File.SetCreationTime(file, DateTime.Parse(dr["CreationTime"].ToString()));

@@ -22,13 +22,18 @@ namespace Interop.Office.Core
             ArrayList pics = GetNodePictures(new DirectoryInfo(folder));
             if (pics.Count == 0) return false;
             Image[] imgs = new Image[Math.Min(pics.Count, 4)];
-            for (int i = 0; i < imgs.Length; i++) imgs[i] = LoadImage(pics[i].ToString());
-            bool ok = SaveThumbJPEG(imgs, picFile, iThumbWidth, iThumbHeight, 80);
-            foreach (Image img in imgs) img.Dispose();
-            return ok;
+            try
+            {
+                for (int i = 0; i < imgs.Length; i++) imgs[i] = LoadImage(pics[i].ToString());
+                return SaveThumbJPEG(imgs, picFile, iThumbWidth, iThumbHeight, 80);
+            }
+            finally
+            {
+                foreach (Image img in imgs) if (img != null) img.Dispose();
+            }
         }
 
-        //子节点的简图：子目录的 Picture.jpg 或 ~PicFolder.jpg，零件的 x.sldprt.jpg
+        //子节点的简图：子目录的 Picture.jpg 或 ~PicFolder.jpg，零件和装配的 x.sldprt.jpg、x.sldasm.jpg
         private ArrayList GetNodePictures(DirectoryInfo di)
         {
             ArrayList pics = new ArrayList();
@@ -47,7 +52,8 @@ namespace Interop.Office.Core
             }
             foreach (FileInfo fi in di.GetFiles("*.jpg"))
             {
-                if (!fi.Name.StartsWith("~")) pics.Add(fi.FullName);
+                string n = fi.Name.ToLower();
+                if (!fi.Name.StartsWith("~") && (n.EndsWith(".sldprt.jpg") || n.EndsWith(".sldasm.jpg"))) pics.Add(fi.FullName);
             }
             return pics;
         }

@@ -34,6 +34,7 @@ namespace Interop.Office.Core
             }
             Bounds = rc;
             BackgroundImage = bmpScreen;
+            Disposed += delegate { bmpScreen.Dispose(); }; //窗体关闭时释放整屏的图片
         }
 
         private void PrintScreen_MouseDown(object sender, MouseEventArgs e)

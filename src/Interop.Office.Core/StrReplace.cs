@@ -33,6 +33,7 @@ namespace Interop.Office.Core
             dgv.EditMode = DataGridViewEditMode.EditProgrammatically;
             foreach (DataRow dr in tb.Rows)
             {
+                if (dr.RowState == DataRowState.Deleted) continue;
                 dr.EndEdit();
                 string value = dr[colName].ToString();
                 if (value.IndexOf(txtOld.Text) == -1) continue;

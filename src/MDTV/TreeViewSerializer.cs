@@ -8,29 +8,30 @@ using System.Xml;
 namespace MDTV
 {
     //目录树文件（tvv6.mdzip）：压缩（GZip）的 XML，根元素 TreeView 的属性是树的参数，
-    //每个节点是一个 n 元素：k 名称，t 文字，i 图标，s 选中时的图标，p 提示（CompID:/MXID:），子节点在其中
+    //每个节点是一个 n 元素：k 名称，t 文字，i 图标，s 选中时的图标，p 提示（CompID:/MXID:），子节点在其中；
+    //读入的参数记在树或节点的 Tag 中，保存时写回
     internal class TreeViewSerializer
     {
         internal Hashtable LoadTreeViewData(TreeView tv, string fullPath)
         {
             tv.BeginUpdate();
-            try { return Load(tv.Nodes, fullPath); }
+            try { return (Hashtable)(tv.Tag = Load(tv.Nodes, fullPath)); }
             finally { tv.EndUpdate(); }
         }
 
         internal Hashtable LoadTreeViewData(TreeNode tn, string fullPath)
         {
-            return Load(tn.Nodes, fullPath);
+            return (Hashtable)(tn.Tag = Load(tn.Nodes, fullPath));
         }
 
         internal void SaveTreeViewData(TreeView tv, string fullPath)
         {
-            Save(tv.Nodes, fullPath);
+            Save(tv.Nodes, tv.Tag as Hashtable, fullPath);
         }
 
         internal void SaveTreeViewData(TreeNode tn, string fullPath)
         {
-            Save(tn.Nodes, fullPath);
+            Save(tn.Nodes, tn.Tag as Hashtable, fullPath);
         }
 
         //按路径（\ 分开，名称不分大小写）找节点；路径开头不是树的顶层节点的部分（如 MD3DParts\）跳过
@@ -89,12 +90,13 @@ namespace MDTV
             }
         }
 
-        private void Save(TreeNodeCollection nodes, string fullPath)
+        private void Save(TreeNodeCollection nodes, Hashtable ht, string fullPath)
         {
             using (GZipStream gz = new GZipStream(File.Create(fullPath), CompressionMode.Compress))
             using (XmlWriter xw = XmlWriter.Create(gz))
             {
                 xw.WriteStartElement("TreeView");
+                if (ht != null) foreach (DictionaryEntry de in ht) xw.WriteAttributeString(de.Key.ToString(), de.Value.ToString());
                 WriteNodes(xw, nodes);
                 xw.WriteEndElement();
             }

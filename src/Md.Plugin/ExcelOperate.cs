@@ -8,7 +8,7 @@ namespace Md.Plugin
 {
     internal class ExcelOperate
     {
-        //用 Excel 读取第 iSheet 个工作表：第一行是列名，以后每行一条记录；空表返回 null
+        //用 Excel 读取第 iSheet 个工作表的已用区域：第一行是列名，以后每行一条记录；空表返回 null
         internal DataTable GetTableFromExcelbyCOM(string excelFile, int iSheet)
         {
             Excel.Application app = new Excel.Application();
@@ -27,7 +27,7 @@ namespace Md.Plugin
                 DataTable dt = new DataTable();
                 for (int j = 1; j <= iCols; j++)
                 {
-                    object v = ((Excel.Range)ws.Cells[1, j]).Value2;
+                    object v = ((Excel.Range)ur.Cells[1, j]).Value2;
                     dt.Columns.Add(v == null ? "" : v.ToString().Trim(), typeof(string));
                 }
                 for (int i = 2; i <= iRows; i++)
@@ -35,7 +35,7 @@ namespace Md.Plugin
                     DataRow dr = dt.NewRow();
                     for (int j = 1; j <= iCols; j++)
                     {
-                        object v = ((Excel.Range)ws.Cells[i, j]).Value2;
+                        object v = ((Excel.Range)ur.Cells[i, j]).Value2;
                         dr[j - 1] = v == null ? "" : v.ToString().Trim();
                     }
                     dt.Rows.Add(dr);

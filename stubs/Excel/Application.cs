@@ -136,6 +136,12 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(sheet, (int)RowIndex, (int)ColumnIndex); }
         }
 
+        //区域中的单元格（已用区域从 A1 开始，区域中的序号即表中的序号）
+        public Range Cells
+        {
+            get { return this; }
+        }
+
         public object Value2
         {
             get { return sheet.Value(row, col); }

@@ -283,6 +283,7 @@ namespace Interop.Office.Core
                     e.Node.Name = oldNodeName;
                     e.Node.Text = oldName;
                     e.Node.BeginEdit();
+                    return; //本地目录未改名，服务器上的也不改
                 }
                 else
                 {
@@ -863,6 +864,7 @@ namespace Interop.Office.Core
             if (bkImage == null)
             {
                 StringOperate.Alert("对不起，截屏失败！");
+                return;
             }
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.Filter = "jpg files (*.jpg)|*.jpg|PNG files (*.png)|*.png|All files (*.*)|*.*";
@@ -874,7 +876,7 @@ namespace Interop.Office.Core
             int selIndex = this.tabCtl.SelectedIndex;
             if (selIndex == 0)
             {
-                saveFileDialog.FilterIndex = 2;
+                saveFileDialog.FilterIndex = 1;
                 saveFileDialog.DefaultExt = ".jpg";
                 saveFileDialog.FileName = this.FFtn.strPicName;
             }

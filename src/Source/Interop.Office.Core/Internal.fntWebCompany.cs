@@ -498,11 +498,11 @@ namespace Interop.Office.Core
             this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             if (this.bInDT1)
             {
-                this.dgvMain.DataSource = this.BackDTByFullPath(path1);
+                this.dgvMain.DataSource = this.dt = this.BackDTByFullPath(path1);
             }
             else
             {
-                this.dgvMain.DataSource = this.BackDTByFullPath(path2);
+                this.dgvMain.DataSource = this.dtDim = this.BackDTByFullPath(path2);
             }
             this.dgvMain.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.atLoadingTreeNode = false;
@@ -692,6 +692,11 @@ namespace Interop.Office.Core
                         break;
                 }
                 DataTable tb = (DataTable)this.dgvMain.DataSource;
+                if (tb.Columns.Contains(colName))
+                {
+                    StringOperate.Alert("此列名已经存在,无法插入!");
+                    return;
+                }
                 tb.Columns.Add(colName, t);
                 tb.Columns[tb.Columns.Count - 1].SetOrdinal(colIndex);
                 this.dgvMain.CurrentCell = null;

@@ -114,7 +114,7 @@ namespace Interop.Office.Core
                 dt.Columns.Add("savename", typeof(string));
                 foreach (object file in FFtn.arFiles)
                 {
-                    string FileType = file.ToString().Substring(file.ToString().LastIndexOf('.'));
+                    string FileType = Path.GetExtension(file.ToString());
                     if (FileType == ".sldprt")
                     {
                         DataRow row = dt.NewRow();
@@ -306,11 +306,11 @@ namespace Interop.Office.Core
                     {
                         string folder = fullPath.Remove(fullPath.LastIndexOf('\\') + 1);
                         sFFCurrTN = bm.ReadTextFile(fullPath, Encoding.UTF8, false);
-                        Match mImage = Regex.Match(sFFCurrTN, "<img src='([\\W\\w]*?)'", RegexOptions.IgnoreCase);
+                        Match mImage = Regex.Match(sFFCurrTN, "<img[^>]*? src=['\"]([\\W\\w]*?)['\"]", RegexOptions.IgnoreCase);
 
                         while (mImage.Success)
                         {
-                            string getOne1 = mImage.Groups[0].Value.Replace("<img src=", "").Replace("/>", "").Trim(new char[] { '\'', '"', ' ' });
+                            string getOne1 = mImage.Groups[1].Value.Trim(new char[] { '\'', '"', ' ' });
                             if (getOne1.ToLower().StartsWith("http://") || getOne1.ToLower().StartsWith("www."))
                             {
                             }
@@ -350,6 +350,7 @@ namespace Interop.Office.Core
                 {
                     SetDataGridViews();
                     e += ChangeDGVToHTML(dgvMain);
+                    ShowDT(); //导出时删去的隐藏列重新显示
                 }
             }
             else

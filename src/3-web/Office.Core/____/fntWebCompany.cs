@@ -213,9 +213,9 @@ namespace Interop.Office.Core
 
             if (!dir.Name.ToLower().StartsWith("ddd"))
             {
-                if (dir.Name.IndexOf("_") != -1)
+                if (dir.Name.IndexOf("_") == 6)
                 {
-                    string dirname = dir.Name.Replace("aaa0", "ddd0");
+                    string dirname = "ddd" + dir.Name.Substring(3);
                     dir.MoveTo(dir.Parent.FullName + "\\" + dirname);
                 }
                 else
@@ -329,6 +329,7 @@ namespace Interop.Office.Core
                 string filepath = FFtn.compFullPath + "tvv6.mdzip";
                 if (System.IO.File.Exists(filepath)) System.IO.File.Delete(filepath);
                 tvs.SaveTreeViewData(tn1, filepath);
+                tn1_1.Remove(); //临时的文件节点不留在树上
             }
 
             //生成总目录树文件                
@@ -375,6 +376,7 @@ namespace Interop.Office.Core
                 string tvfn = TNInfoWeb.strBasePath + "tvv6.mdzip";
                 if (System.IO.File.Exists(tvfn)) System.IO.File.Delete(tvfn);
                 tvs.SaveTreeViewData(tv1List, tvfn);
+                tn1x.Remove();
             }
         }
 
@@ -624,12 +626,12 @@ namespace Interop.Office.Core
                 {
                     if (f.ToLower().EndsWith(".png"))
                     {
-                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName.Replace(".jpg", ".png"));
+                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName.Replace(".jpg", ".png"), true);
                         StringOperate.Alert("保存当前节点【picture.png】完成！");
                     }
                     else if (f.ToLower().EndsWith(".jpg"))
                     {
-                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName);
+                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName, true);
                         StringOperate.Alert("保存当前节点【picture.jpg】完成！");
                     }
                 }

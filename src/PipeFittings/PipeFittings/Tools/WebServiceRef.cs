@@ -32,6 +32,8 @@ namespace PipeFittings.Tools
             System.Net.WebClient wc = new WebClient();
             Stream stream = wc.OpenRead(url + "?WSDL");
             ServiceDescription sd = ServiceDescription.Read(stream);
+            stream.Close();
+            wc.Dispose();
             ServiceDescriptionImporter sdi = new ServiceDescriptionImporter();
             sdi.AddServiceDescription(sd, "", "");
             CodeNamespace cn = new CodeNamespace(@namespace);
@@ -79,6 +81,8 @@ namespace PipeFittings.Tools
             System.Net.WebClient wc = new WebClient();
             Stream stream = wc.OpenRead(url + "?WSDL");
             ServiceDescription sd = ServiceDescription.Read(stream);
+            stream.Close();
+            wc.Dispose();
             ServiceDescriptionImporter sdi = new ServiceDescriptionImporter();
             sdi.AddServiceDescription(sd, "", "");
             CodeNamespace cn = new CodeNamespace(@namespace);
@@ -119,7 +123,7 @@ namespace PipeFittings.Tools
             object[] s = new object[args.Length];
             for (int i = 0; i < args.Length; i++)
             {
-                s[i] = mi.Invoke(obj, args);
+                s[i] = mi.Invoke(obj, new object[] { args[i] });
             }
             return s;
         }

@@ -220,6 +220,7 @@ namespace Interop.Office.Core
         {
             System.Collections.Generic.List<System.Windows.Forms.TreeNode> tnl = new System.Collections.Generic.List<System.Windows.Forms.TreeNode>();
             System.Windows.Forms.TreeNode tnNodeSel = this.tv1List.SelectedNode;
+            if (tnNodeSel == null) return;
             if (tnNodeSel.Nodes.Count > 0)
             {
                 foreach (System.Windows.Forms.TreeNode tnChild in tnNodeSel.Nodes)
