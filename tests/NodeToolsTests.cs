@@ -152,19 +152,22 @@ namespace Interop.Office.Core.Tests
         {
             string dir = TestHelper.NewDir("ext");
             Directory.CreateDirectory(Path.Combine(dir, "sub"));
-            foreach (string f in new[] { "a.txt", "sub/b.TXT", "c.dat", "sub/d.dat", "e.htm" }) File.WriteAllText(Path.Combine(dir, f), f);
+            foreach (string f in new[] { "a.txt", "sub/b.TXT", "c.dat", "sub/d.dat", "e.htm", "f.txt", "f.bak" }) File.WriteAllText(Path.Combine(dir, f), f);
             using (ZFileType.UpdateExtension ue = new ZFileType.UpdateExtension(dir))
             {
                 ue.Show();
                 ((TextBox)TestHelper.Get(ue, "txtOldExt")).Text = "txt";
                 ((TextBox)TestHelper.Get(ue, "txtNewExt")).Text = ".bak";
-                Click(ue, "btnRename");
+                //已有 f.bak 的 f.txt 跳过，其余照常改名
+                var texts = TestHelper.WithAlerts(() => ((Button)TestHelper.Get(ue, "btnRename")).PerformClick());
+                Assert.Equal("修改了 2 个文件的扩展名！", texts[texts.Count - 1]);
                 ((TextBox)TestHelper.Get(ue, "txtOldExt")).Text = ".dat";
                 Click(ue, "btnDelete", DialogResult.Yes);
             }
             string[] left = Directory.GetFiles(dir, "*", SearchOption.AllDirectories);
             Array.Sort(left);
-            Assert.Equal(new[] { "a.bak", "e.htm", "b.bak" }, Array.ConvertAll(left, Path.GetFileName));
+            Assert.Equal(new[] { "a.bak", "e.htm", "f.bak", "f.txt", "b.bak" }, Array.ConvertAll(left, Path.GetFileName));
+            Assert.Equal("f.bak", File.ReadAllText(Path.Combine(dir, "f.bak")));
         }
 
         [Fact]

@@ -185,6 +185,15 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal("M12", dgv.Rows[1].Cells[1].Value);
                 Assert.Same(dgv.Rows[1].Cells[1], Assert.Single(dgv.SelectedCells));
                 TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
+                //带 Tag 的特定列（是否可见列 true）点两次只加一列；选中末尾的新行删除行，表不变
+                object vis = TestHelper.Get(mf, "trueToolStripMenuItem2");
+                TestHelper.Call(mf, "xcountToolStripMenuItem_Click", vis, EventArgs.Empty);
+                TestHelper.Call(mf, "xcountToolStripMenuItem_Click", vis, EventArgs.Empty);
+                Assert.Equal(true, ((DataTable)dgv.DataSource).Rows[0]["Visible"]);
+                dgv.CurrentCell = dgv.Rows[dgv.NewRowIndex].Cells[0];
+                dgv.Rows[dgv.NewRowIndex].Selected = true;
+                TestHelper.Call(mf, "删除行ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(4, ((DataTable)dgv.DataSource).Rows.Count);
             }
             Assert.True(bm.bAdd2(path));
             bool b2 = false;

@@ -62,15 +62,23 @@ namespace ZFileType
             foreach (FileInfo fi in new DirectoryInfo(strPath).GetFiles("*", SearchOption.AllDirectories))
             {
                 if (fi.Extension.ToLower() != oldExt.ToLower()) continue;
-                if (newExt == null)
+                try
                 {
-                    fi.Delete();
+                    if (newExt == null)
+                    {
+                        fi.Delete();
+                    }
+                    else
+                    {
+                        fi.MoveTo(fi.FullName.Remove(fi.FullName.Length - oldExt.Length) + newExt);
+                    }
+                    n++;
                 }
-                else
+                catch (Exception ex)
                 {
-                    fi.MoveTo(fi.FullName.Remove(fi.FullName.Length - oldExt.Length) + newExt);
+                    //已有同名文件、只读或被占用的文件跳过，其余的照常处理
+                    StringOperate.Alert("文件【" + fi.FullName + "】没有处理：" + ex.Message);
                 }
-                n++;
             }
             return n;
         }

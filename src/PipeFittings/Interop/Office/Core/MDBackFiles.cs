@@ -110,14 +110,20 @@ namespace Interop.Office.Core
 
             FileStream fs = File.Open(fileBackList, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite);
             TextWriter tw = new StreamWriter(fs, System.Text.Encoding.GetEncoding("GB2312"));
-            tw.WriteLine(DateTime.Now);
-            TraversePath(dir, tw);
-            tw.WriteLine();
-            tw.Close();
-            tw.Dispose();
+            try
+            {
+                tw.WriteLine(DateTime.Now);
+                TraversePath(dir, tw);
+                tw.WriteLine();
+            }
+            finally
+            {
+                tw.Close();
+                tw.Dispose();
 
-            fs.Close();
-            fs.Dispose();
+                fs.Close();
+                fs.Dispose();
+            }
 
             StringOperate.Alert("操作完成！");
         }
@@ -177,7 +183,7 @@ namespace Interop.Office.Core
             if (txtOldPath.Text.Length > 0)
             {
                 DirectoryInfo dir2 = new DirectoryInfo(txtOldPath.Text);
-                if (dir2 == null) return;
+                if (!dir2.Exists) return;
 
                 AutoBack(dir1, dir2, ref arNew);
             }
@@ -212,7 +218,7 @@ namespace Interop.Office.Core
                     }
                     else
                     {
-                        File.Copy(strName, tName);
+                        File.Copy(strName, tName, true);//同一分钟内再次备份时目录名相同
                     }
                 }
             }
@@ -426,6 +432,8 @@ namespace Interop.Office.Core
                 if (fi.Name.ToLower() == "thumbs.db")
                     continue;
 
+                if (fi.Name == "fileBackList.txt")
+                    continue;
 
                 string fiName = fi.FullName.Substring(iBaseLenth);
                 if (!htFiles.ContainsKey(fiName))

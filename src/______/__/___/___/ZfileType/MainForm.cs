@@ -99,7 +99,7 @@ namespace ZFileType
         }
         private void 删除行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dgvMain.SelectedRows.Count <= 0) return;
+            if (dgvMain.SelectedRows.Count <= 0 || dgvMain.SelectedRows[0].IsNewRow) return;
             DataGridViewRow currentRow = dgvMain.SelectedRows[0];
             DataRow dataRow = ((DataRowView)currentRow.DataBoundItem).Row;
             dataRow.Table.Rows.Remove(dataRow);
@@ -150,6 +150,7 @@ namespace ZFileType
                 this.dgvMain.DataSource = data;
                 this.dgvMain.Refresh();
             }
+            inputStr.Dispose();
         }
         private void 插入重建次数列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -180,7 +181,7 @@ namespace ZFileType
             var tsmenu  = sender as ToolStripMenuItem;
             string colName = tsmenu.Text;
             DataTable data = (DataTable)dgvMain.DataSource;
-            if (!data.Columns.Contains(colName))
+            if (!data.Columns.Contains(tsmenu.Tag != null ? tsmenu.Tag.ToString() : colName))
             {
                 if(colName == "true" || colName == "false")
                 {
@@ -273,6 +274,7 @@ namespace ZFileType
                 ReBindDGV(data);
                 dgvMain.Refresh();
             }
+            inputStr.Dispose();
         }
 
         private void 前移动列ToolStripMenuItem_Click(object sender, EventArgs e)
