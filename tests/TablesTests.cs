@@ -191,6 +191,25 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal("M12", dgv.Rows[1].Cells[1].Value);
                 Assert.Same(dgv.Rows[1].Cells[1], Assert.Single(dgv.SelectedCells));
                 TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
+                //已有的列名：插入列、修改列名都提示，表不变
+                Timer t = new Timer();
+                t.Interval = 200;
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        ZFileType.InputStr input = f as ZFileType.InputStr;
+                        if (input != null) { input.comboBox1.Text = "L"; input.AcceptButton.PerformClick(); break; }
+                    }
+                };
+                t.Start();
+                dgv.CurrentCell = dgv.Rows[0].Cells["规格"];
+                Assert.Equal(new[] { "此列名已经存在,无法插入!", "此列名已经存在,无法修改!" }, TestHelper.WithAlerts(() =>
+                {
+                    TestHelper.Call(mf, "插入列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    TestHelper.Call(mf, "修改列名ToolStripMenuItem_Click", null, EventArgs.Empty);
+                }));
+                t.Stop();
                 //带 Tag 的特定列（是否可见列 true）点两次只加一列；选中末尾的新行删除行，表不变
                 object vis = TestHelper.Get(mf, "trueToolStripMenuItem2");
                 TestHelper.Call(mf, "xcountToolStripMenuItem_Click", vis, EventArgs.Empty);

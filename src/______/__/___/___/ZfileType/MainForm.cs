@@ -145,6 +145,12 @@ namespace ZFileType
             {
                 string colName = inputStr.comboBox1.Text;
                 DataTable data = (DataTable)dgvMain.DataSource;
+                if (data.Columns.Contains(colName))
+                {
+                    StringOperate.Alert("此列名已经存在,无法插入!");
+                    inputStr.Dispose();
+                    return;
+                }
                 data.Columns.Add(colName, typeof(string ));
                 data.Columns[data.Columns.Count - 1].SetOrdinal(colIndex);
                 this.dgvMain.DataSource = data;
@@ -269,6 +275,12 @@ namespace ZFileType
             {
                 string colName = inputStr.comboBox1.Text;
                 var data = (DataTable)dgvMain.DataSource;
+                if (data.Columns.Contains(colName) && data.Columns.IndexOf(colName) != colIndex)
+                {
+                    StringOperate.Alert("此列名已经存在,无法修改!");
+                    inputStr.Dispose();
+                    return;
+                }
                 var tableViewColumn = data.Columns[colIndex];
                 tableViewColumn.Caption = tableViewColumn.ColumnName = colName;
                 ReBindDGV(data);
