@@ -642,7 +642,7 @@ namespace Interop.Office.Core
 
             int ia = 100000;
             int ib = 0;
-            for (int i = 0; i <= 5; i++)//判断到中心最近的点
+            for (int i = 0; i < tmpArr.Count; i++)//判断到中心最近的点
             {
                 int[] iArr = (int[])tmpArr[i];
                 int ix = iArr[0];

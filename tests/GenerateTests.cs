@@ -53,8 +53,12 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal("六角螺栓 M10.SLDPRT", part.GetTitle());
                 int e = 0, w = 0;
                 Assert.True(part.SaveAs4(lib + "/out.sldprt", 0, 1, ref e, ref w));
-                Assert.Contains("D1@草图1=30\nconfig:默认\nprop@默认:材料=Q235\nprop@默认:生产厂家=\nprop@默认:单重=1.57\nmaterial:Q235\n", File.ReadAllText(lib + "/out.sldprt"));
+                Assert.Contains("D1@草图1=30\nD2@草图1=20 deg\nconfig:默认\nprop@默认:材料=Q235\nprop@默认:生产厂家=\nprop@默认:单重=1.57\nmaterial:Q235\n", File.ReadAllText(lib + "/out.sldprt"));
                 Assert.Equal(123, Run(frm, "getMXID", TestHelper.Get(frm, "FFCurrTN"), ""));
+                //不是数值的格只提示，其余尺寸照设
+                ((DataGridView)TestHelper.Get(frm, "dgvMain")).Rows[1].Cells["L"].Value = "见标准";
+                Assert.Equal("列[L] 的值不是数值：见标准\n\n", string.Join("|", TestHelper.WithAlerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", true, "", false, ""))));
+                Assert.Equal(20, ((Dimension)part.Parameter("D2@草图1")).GetValue2(""), 9);
             }
         }
 
@@ -76,6 +80,18 @@ namespace Interop.Office.Core.Tests
                 string xb = ((ModelDoc2)AllData.iSwApp.ActiveDoc).GetPathName();
                 Assert.EndsWith("法兰-f100\\法兰-f100.sldasm", xb);
                 Assert.StartsWith("D1@草图1=100\nface:上顶面\n", File.ReadAllText(xb.Replace('\\', '/')));
+
+                //宏零件：交给 RunMacro 的宏文件保留中文（替身没有宏引擎，提示失败时读宏文件）
+                TreeView tv = (TreeView)TestHelper.Get(frm, "tv1List");
+                tv.SelectedNode = tv.Nodes[0].Nodes[0].Nodes[5];
+                Run(frm, "updatePartAndCfgName", new object[] { null });
+                string swb = Path.GetTempPath() + "abc.swb", macro = "";
+                System.Windows.Forms.Timer read = new System.Windows.Forms.Timer { Interval = 50 };
+                read.Tick += delegate { if (File.Exists(swb)) macro = File.ReadAllText(swb); };
+                read.Start();
+                Assert.Equal(new[] { "生成零件失败!" }, TestHelper.WithAlerts(() => Run(frm, "CreateFileSwb")));
+                read.Dispose();
+                Assert.Contains("' 视图 前视", macro);
             }
         }
 
@@ -159,7 +175,20 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal(116, fe.Trans.Da2 * 1000, 3);
                 Assert.Equal(125, fe.Trans.Df2 * 1000, 3);
                 Assert.Equal(112.76311, fe.Trans.G2.Db * 1000, 3);
+                //直齿轮的齿形：GetPoints1（由 m*z 算直径）与 GetPoints 相同，单位 m；GetPoints1 的内齿轮也用外齿轮公式的齿顶圆、齿根圆
+                AllData.iSwApp = new SldWorks();
+                SamePoints(fe.Trans.G1);
+                fe.Trans.G2.Da = fe.Trans.G2.Dn + 2 * fe.Trans.G2.m / 1000;
+                fe.Trans.G2.Df = fe.Trans.G2.Dn - 2 * 1.25 * fe.Trans.G2.m / 1000;
+                SamePoints(fe.Trans.G2);
             }
+        }
+
+        static void SamePoints(gear G)
+        {
+            double[,] a = new aDeFine().GetPoints(G), b = new aDeFine().GetPoints1(G);
+            for (int i = 0; i < 101; i++)
+                for (int j = 0; j < 2; j++) Assert.Equal(a[i, j], b[i, j], 9);
         }
 
         [Fact]
@@ -177,6 +206,13 @@ namespace Interop.Office.Core.Tests
                 PSetUp.ReWriteAttType = 4;
                 Assert.Equal("旧厂", Property(frm, old, "生产厂家", "新厂", "生产厂家", true));
                 PSetUp.ReWriteAttType = 2;
+                //把零件的质量单位设为千克：质量单位 kg，长度单位不变
+                PSetUp.bSetUniteIsKG = true;
+                Property(frm, "", "材料", "Q235", "单重", true);
+                PSetUp.bSetUniteIsKG = false;
+                ModelDocExtension ext = ((ModelDoc2)AllData.iSwApp.ActiveDoc).Extension;
+                Assert.Equal(3, ext.GetUserPreferenceInteger(78, 0));   //swUnitsMassPropMass = swUnitsMassPropMass_Kilograms
+                Assert.Equal(0, ext.GetUserPreferenceInteger(51, 0));   //swUnitsLinear
             }
             using (fntWebCompany frm = Open(1, 1, "", -1, "update [inpart_cfg] set [InPPt]='' where [属性]='材料'"))
             {
@@ -200,7 +236,7 @@ namespace Interop.Office.Core.Tests
 
         static string lib;
 
-        //模型库：aaa001 零件和装配，bbb001 模板，bbb002 x_b，bbb003 齿轮模板，bbb004 空表
+        //模型库：aaa001 零件和装配，bbb001 模板，bbb002 x_b，bbb003 齿轮模板，bbb004 空表，bbb005 宏零件
         static readonly string[] files = {
             "aaa001_销组件/销.sldprt", "D1@草图1=10\nface:face2\n",
             "aaa001_销组件/销.sldprt.tb.dat", "规格\tL\r\nP6\t30\r\nP8\t40",
@@ -208,15 +244,16 @@ namespace Interop.Office.Core.Tests
             "aaa001_销组件/组件.sldasm", "comp:销.sldprt\n",
             "aaa001_销组件/组件.sldasm.tb.dat", "规格\t零件代号_销<1>\r\nA1\tP8",
             "aaa001_销组件/组件.sldasm.dot.dat", "dwgname\tcolname\r\n$配置@销<1>\t零件代号_销<1>",
-            "bbb001_六角螺栓/tb.dat", "规格\tL\r\nM8\t25\r\nM10\t30",
-            "bbb001_六角螺栓/dot.dat", "dwgname\tcolname\r\nD1@草图1\tL\r\n$属性@MXID\t123",
-            "bbb001_六角螺栓/dot.prtdot", "D1@草图1=10\nvolume:200000\ndensity:7850\n",
+            "bbb001_六角螺栓/tb.dat", "规格\tL\tA\r\nM8\t25\t15\r\nM10\t30\t20",
+            "bbb001_六角螺栓/dot.dat", "dwgname\tcolname\r\nD1@草图1\tL\r\nD2@草图1\tA\r\n$属性@MXID\t123",
+            "bbb001_六角螺栓/dot.prtdot", "D1@草图1=10\nD2@草图1=30 deg\nvolume:200000\ndensity:7850\n",
             "bbb002_法兰/F100.x_b", "D1@草图1=100\nface:上顶面\n",
             "bbb003_齿轮/tb.dat", "规格\t齿数\t模数\r\nz20\t20\t2",
             "bbb003_齿轮/dot.dat", "dwgname\tcolname",
             "bbb003_齿轮/dot.prtdot", "face:PlaneGear\n",
             "bbb004_空表/tb.dat", "规格",
-            "bbb004_空表/dot.prtdot", "" };
+            "bbb004_空表/dot.prtdot", "",
+            "bbb005_宏/a1.end", "Sub main()\r\n' 视图 前视\r\nEnd Sub\r\n" };
 
         //新的模型库和程序目录，打开零件库窗口，选中公司下第 node 个节点（或它的第 child 个子节点）的第 row 行
         static fntWebCompany Open(int node, int row, string cfg = "", int child = -1, string sql = "")

@@ -524,8 +524,8 @@ namespace Interop.Office.Core
                 if (PSetUp.bSetUniteIsKG)
                 {
                     Part.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swUnitSystem, (int)swUnitSystem_e.swUnitSystem_Custom);
-                    Part.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swUnitsLinear, (int)swLengthUnit_e.swINCHES);
-                    Part.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swUnitsLinearDecimalPlaces, PSetUp.iDecimals);
+                    Part.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swUnitsMassPropMass, (int)swUnitsMassPropMass_e.swUnitsMassPropMass_Kilograms);
+                    Part.SetUserPreferenceIntegerValue((int)swUserPreferenceIntegerValue_e.swUnitsMassPropDecimalPlaces, PSetUp.iDecimals);
                 }
             }
         }
@@ -543,7 +543,7 @@ namespace Interop.Office.Core
 
             if (autoReduceDir.StartsWith("Alert:") || autoReduceDir.Length == 0)
             {
-                StringOperate.Alert(modelPath);
+                StringOperate.Alert(autoReduceDir.StartsWith("Alert:") ? autoReduceDir.Substring(6) : modelPath);
                 return null;
             }
             else
@@ -587,7 +587,11 @@ namespace Interop.Office.Core
                     {
                         fSavePath = opf.FileName;
                     }
-                    else return null;
+                    else
+                    {
+                        opf.Dispose();
+                        return null;
+                    }
                     opf.Dispose();
                 }
 

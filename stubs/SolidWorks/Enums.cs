@@ -58,6 +58,8 @@ namespace SolidWorks.Interop.swconst
     {
         swUnitsLinear = 51,
         swUnitsLinearDecimalPlaces = 52,
+        swUnitsMassPropDecimalPlaces = 77,
+        swUnitsMassPropMass = 78,
         swUnitSystem = 438
     }
 
@@ -69,6 +71,11 @@ namespace SolidWorks.Interop.swconst
     public enum swUnitSystem_e
     {
         swUnitSystem_Custom = 4
+    }
+
+    public enum swUnitsMassPropMass_e
+    {
+        swUnitsMassPropMass_Kilograms = 3
     }
 
     public enum swLengthUnit_e

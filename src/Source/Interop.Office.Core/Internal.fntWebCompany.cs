@@ -299,7 +299,7 @@ namespace Interop.Office.Core
                 str = str.Replace("storePath=\"\"", "storePath=\"" + path + "\" '");
             }
             string fileName_vb = Path.GetTempPath() + "abc.swb";
-            StreamWriter sw = new StreamWriter(fileName_vb, false, Encoding.ASCII);
+            StreamWriter sw = new StreamWriter(fileName_vb, false, Encoding.Default);
             sw.Write(str);
             sw.Close();
             sw.Dispose();
@@ -330,7 +330,7 @@ namespace Interop.Office.Core
                         DirectoryInfo d = new DirectoryInfo(newTempPath);
                         foreach (FileInfo fileinfo in d.GetFiles())
                         {
-                            fileinfo.CopyTo(path2 + @"\" + fileinfo.Name);
+                            fileinfo.CopyTo(path2 + @"\" + fileinfo.Name, true);
                         }
                         AllData.iSwApp.OpenDoc(path2 + @"\" + title, (int)swDocumentTypes_e.swDocASSEMBLY);
                     }

@@ -99,9 +99,9 @@ namespace Interop.Office.Core
 						string filename = FullName.Replace("#$", "") + ".dat";
 						//2、取出相应配置名和数据；
 						System.Data.DataTable dtCycle = BackDTByFullPath(dotDatPath.Replace("dot.dat", filename));
-						if (dtCycle != null)
+						if (dtCycle != null && dgvMain.Columns.Contains(colname))
 						{
-							string cfgName = row.Cells[colname].Value.ToString(); //当前配置名
+							string cfgName = Convert.ToString(row.Cells[colname].Value); //当前配置名
 							for (int i = 1; i < dtCycle.Rows.Count; i++)
 							{
 								if (dtCycle.Rows[i][0].ToString() == cfgName)
@@ -225,7 +225,12 @@ namespace Interop.Office.Core
 					}
 					else
 					{
-						double val = System.Convert.ToDouble(val1);
+						double val;
+						if (!double.TryParse(val1, out val))
+						{
+							str += "列[" + colname + "] 的值不是数值：" + val1 + "\n\n";
+							continue;
+						}
 						//特殊步骤，如弹簧类尺寸有计算关系
 						if (isXCount)
 						{
@@ -277,11 +282,12 @@ namespace Interop.Office.Core
 							//角度单位处理
 							if (val < 1) val *= 1000;  //转化数据单位由Mm转化成M
 							if (val >= 1000) val /= 1000;  //前面处理造成异常
+							val = val * Math.PI / 180;  //表中为度，SetSystemValue2 以弧度为单位
 						}
 						else if (IsSwType == -1) //齿轮：螺旋角
 						{
 							//齿轮的螺旋角单位处理
-							val = val * Math.PI / 185;
+							val = val * Math.PI / 180;
 						}
 						else  //其他
 						{
@@ -337,7 +343,11 @@ namespace Interop.Office.Core
 				System.Windows.Forms.FolderBrowserDialog folderDialog = new System.Windows.Forms.FolderBrowserDialog();
 				folderDialog.Description = "请选择一个文件保存目录! 如果SolidWorks中目前有打开的相同的装配体，请先关闭，否则无法生成新的装配。 ";
 				folderDialog.ShowNewFolderButton = true;
-				if (folderDialog.ShowDialog() != DialogResult.OK) return null;
+				if (folderDialog.ShowDialog() != DialogResult.OK)
+				{
+					folderDialog.Dispose();
+					return null;
+				}
 				folderDialog.Dispose();
 				strDir = folderDialog.SelectedPath + "\\";
 			}

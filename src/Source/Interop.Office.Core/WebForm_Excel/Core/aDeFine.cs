@@ -273,8 +273,8 @@ namespace Interop.Office.Core
             double dDf;
             double sdf = (G.hax + G.cx - G.x) * G.m / 1000;
             dDf = dPD / 1000 - 2 * sdf;
-            if (G.bOutGear) Inv = (G.P - G.Sw) / dPD / 1000 - this.Inv(G.alf_t);
-            else Inv = (Math.PI / 4 - G.x * Math.Tan(G.alf_t)) * G.Mt / 1000 / dPD / 1000 * 2 - this.Inv(G.alf_t);
+            if (G.bOutGear) Inv = (G.P - G.Sw) / (dPD / 1000) - this.Inv(G.alf_t);
+            else Inv = (Math.PI / 4 - G.x * Math.Tan(G.alf_t)) * G.Mt / 1000 / (dPD / 1000) * 2 - this.Inv(G.alf_t);
 
             Inv = -Inv;
 
@@ -290,7 +290,7 @@ namespace Interop.Office.Core
                 {
                     double m0 = rb / 2 * Math.Sin(Inv) * (Math.Sin(i) - i * Math.Cos(i)) + rb / 2 * Math.Cos(Inv) * (Math.Cos(i) + i * Math.Sin(i));
                     iBeginNum++;
-                    if (m0 > dDa * 1000 / 1.8 || iBeginNum > 95) break;
+                    if (m0 > dDa / 1.8 || iBeginNum > 95) break;
                 }
                 i = t;
 
@@ -311,7 +311,7 @@ namespace Interop.Office.Core
                 {
                     double a1 = rb / 2 * Math.Sin(Inv) * (Math.Sin(i) - i * Math.Cos(i)) + rb / 2 * Math.Cos(Inv) * (Math.Cos(i) + i * Math.Sin(i));
                     iBeginNum++;
-                    if (a1 > dDf * 1000 / 2 || iBeginNum > 95) break;
+                    if (a1 > dDf / 2 || iBeginNum > 95) break;
                 }
                 i = t;
                 for (long j = 0; j <= iBeginNum; j++)
