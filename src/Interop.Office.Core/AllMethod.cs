@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+
+namespace Interop.Office.Core
+{
+    internal class AllMethod
+    {
+
+
+
+        internal void LoadTreeNode(ref TreeView tv)
+        {
+
+        }
+    }
+}
