@@ -47,7 +47,7 @@ namespace Interop.Office.Core.Tests
                 Assert.Equal(new[] { "平垫圈:4" }, Names(comp.Nodes[2]));
 
                 tv.SelectedNode = folder.Nodes[0];
-                TNInfoWeb ti = (TNInfoWeb)TestHelper.Get(frm, "FFtn");
+                TNInfoWeb ti = (TNInfoWeb)TestHelper.Get(frm, "CurrTNInfo");
                 string expect = lib + "\\101紧固件\\201测试公司\\md_b\\aaa001_螺栓\\";
                 Assert.Equal(expect, ti.strFullPath);
                 Assert.Equal(expect + "M10.SLDPRT.tb.dat", ti.strTbdat);

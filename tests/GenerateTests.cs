@@ -54,7 +54,7 @@ namespace Interop.Office.Core.Tests
                 int e = 0, w = 0;
                 Assert.True(part.SaveAs4(lib + "/out.sldprt", 0, 1, ref e, ref w));
                 Assert.Contains("D1@草图1=30\nD2@草图1=20 deg\nconfig:默认\nprop@默认:材料=Q235\nprop@默认:生产厂家=\nprop@默认:单重=1.57\nmaterial:Q235\n", File.ReadAllText(lib + "/out.sldprt"));
-                Assert.Equal(123, Run(frm, "getMXID", TestHelper.Get(frm, "FFCurrTN"), ""));
+                Assert.Equal(123, Run(frm, "getMXID", TestHelper.Get(frm, "CurrTN"), ""));
                 //不是数值的格只提示，其余尺寸照设
                 ((DataGridView)TestHelper.Get(frm, "dgvMain")).Rows[1].Cells["L"].Value = "见标准";
                 Assert.Equal("列[L] 的值不是数值：见标准\n\n", string.Join("|", TestHelper.WithAlerts(() => part = (ModelDoc2)Run(frm, "CreateFilePrtdot", true, "", false, ""))));
@@ -74,7 +74,7 @@ namespace Interop.Office.Core.Tests
                 Assert.Contains("comp:销.sldprt|P8\n", File.ReadAllText(dir + "组件 A1.SLDASM"));
                 Assert.StartsWith("D1@草图1=40\nface:face2\nconfig:默认\nconfig:P8\n", File.ReadAllText(dir + "销.sldprt"));
 
-                ((TreeView)TestHelper.Get(frm, "tv1List")).SelectedNode = ((TreeNode)TestHelper.Get(frm, "FFCurrTN")).Parent.Parent.Nodes[2];
+                ((TreeView)TestHelper.Get(frm, "tv1List")).SelectedNode = ((TreeNode)TestHelper.Get(frm, "CurrTN")).Parent.Parent.Nodes[2];
                 Run(frm, "updatePartAndCfgName", new object[] { null });
                 Assert.Empty(TestHelper.WithAlerts(() => Run(frm, "CreateFileX_B")));
                 string xb = ((ModelDoc2)AllData.iSwApp.ActiveDoc).GetPathName();
@@ -143,7 +143,7 @@ namespace Interop.Office.Core.Tests
         {
             using (fntWebCompany frm = Open(4, -1))
             {
-                object[] args = { TestHelper.Get(frm, "FFCurrTN"), "", 2 };
+                object[] args = { TestHelper.Get(frm, "CurrTN"), "", 2 };
                 Run(frm, "autoCreateModelDocTraverse", args);
                 Assert.Equal("节点【空表】的尺寸表为空！" + Environment.NewLine, args[1]);
             }

@@ -37,7 +37,7 @@ namespace Interop.Office.Core.Tests
 
         static string Tbdat(fntWebCompany frm)
         {
-            return ((TNInfoWeb)TestHelper.Get(frm, "FFtn")).strTbdat.Replace('\\', '/');
+            return ((TNInfoWeb)TestHelper.Get(frm, "CurrTNInfo")).strTbdat.Replace('\\', '/');
         }
 
         static string[] VisibleHeaders(DataGridView dgv)

@@ -74,7 +74,7 @@ namespace Interop.Office.Core
 
             if (ent1 == null) dbArr = GetTopLeftPointModelSpace(swModel);
 
-            bg = Assem.IAddComponent3((Part).GetPathName(), dbArr[0], dbArr[1], dbArr[2]);
+            bg = Assem.IAddComponent3(Part.GetPathName(), dbArr[0], dbArr[1], dbArr[2]);
 
             if (bg != null)//添加成功
             {
@@ -83,20 +83,18 @@ namespace Interop.Office.Core
                     SolidWorks.Interop.sldworks.Entity ent2 = SelectFaceByName(bg);
                     if (ent2 != null)//添加成功即取到传动件上顶面
                     {
-                        (swModel).ClearSelection2(true);
+                        swModel.ClearSelection2(true);
 
                         ent1.Select4(false, null);
                         ent2.Select4(true, null);
-                        SolidWorks.Interop.sldworks.Mate2 swMate = default(SolidWorks.Interop.sldworks.Mate2);
-
-                        swMate = (SolidWorks.Interop.sldworks.Mate2)Assem.AddMate3(
+                        Assem.AddMate3(
                             (int)swMateType_e.swMateCONCENTRIC,
                             (int)swMateAlign_e.swMateAlignANTI_ALIGNED, false, 0d, 0d, 0d, 0d, 0d, 0d, 0d, 0d, false, out errs);
 
                     }
 
                 }
-                (swModel).ClearSelection2(true);
+                swModel.ClearSelection2(true);
                 bg.Select3(false, null);
             }
             AllData.iSwApp.CloseDoc(Part.GetTitle());
@@ -226,7 +224,6 @@ namespace Interop.Office.Core
             double y2 = boxArr[4];
             double z2 = boxArr[5];
 
-            double dx = x2 - x1;
             double dy = y2 - y1;
             double dz = z2 - z1;
 

@@ -104,7 +104,7 @@ namespace Interop.Office.Core
                     if (ici.MimeType == "image/jpeg")
                     {
                         EncoderParameters eps = new EncoderParameters(1);
-                        eps.Param[0] = new EncoderParameter(Encoder.Quality, (long)quality);
+                        eps.Param[0] = new EncoderParameter(Encoder.Quality, quality);
                         using (FileStream fs = new FileStream(fullPath, FileMode.Create))
                         {
                             img.Save(fs, ici, eps);

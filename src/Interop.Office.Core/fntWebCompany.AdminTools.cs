@@ -37,7 +37,7 @@ namespace Interop.Office.Core
                 if (sex == ".mdpkgs") { continue; }
                 if (sex == ".slddrw") { continue; }
                 
-                string realname = fi.FullName.Substring(FFtn.compFullPath.Length);
+                string realname = fi.FullName.Substring(CurrTNInfo.compFullPath.Length);
                 string sqlName = realname.Replace("'", "''");
                 if (bIsBBB | bIsDDD)
                 {
@@ -54,8 +54,8 @@ namespace Interop.Office.Core
                     }
 
                 }
-                int iff = dbtool.WriteFile(fi.FullName, "insert into [image]([path],[obj]) values('" + sqlName + "',@file)", "@file", true);
-                int ifg = dbtool.Excute("Update [image] set [CreationTime]='" + fi.CreationTime.ToString() + "',[LastWriteTime]='" + fi.LastWriteTime.ToString() + "' where [path]='" + sqlName + "'");
+                dbtool.WriteFile(fi.FullName, "insert into [image]([path],[obj]) values('" + sqlName + "',@file)", "@file", true);
+                dbtool.Excute("Update [image] set [CreationTime]='" + fi.CreationTime.ToString() + "',[LastWriteTime]='" + fi.LastWriteTime.ToString() + "' where [path]='" + sqlName + "'");
             }
 
             if (bIncludeSubPath)
@@ -75,28 +75,28 @@ namespace Interop.Office.Core
                 return;
             }
 
-            ArrayList aaa = new ArrayList();
+            ArrayList compNodes = new ArrayList();
             if (StringOperate.Alert("要操作所有的企业吗?这可能需要很长时间", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 foreach (TreeNode tn1 in tv1List.Nodes)
                 {
                     foreach (TreeNode tn2 in tn1.Nodes)
                     {
-                        aaa.Add(tn2);
+                        compNodes.Add(tn2);
                     }
                 }
             }
             else
             {
-                if (FFtn != null && FFtn.bIsCompany)
+                if (CurrTNInfo != null && CurrTNInfo.bIsCompany)
                 {
-                    aaa.Add(FFCurrTN);
+                    compNodes.Add(CurrTN);
                 }
-                else if (FFtn != null && FFtn.bIsType)
+                else if (CurrTNInfo != null && CurrTNInfo.bIsType)
                 {
-                    foreach (TreeNode tn2 in FFCurrTN.Nodes)
+                    foreach (TreeNode tn2 in CurrTN.Nodes)
                     {
-                        aaa.Add(tn2);
+                        compNodes.Add(tn2);
                     }
                 }
             }
@@ -112,11 +112,11 @@ namespace Interop.Office.Core
             Properties.Settings.Default.RepName_txtFolderPath = strSavePath;//保存当前编辑的目录路径
 
             string ResultStr = "";
-            int iFailure = 0;
+            int iSuccess = 0;
             DBSqlWeb dbv = new DBSqlWeb();
             int ialert = -1;
             rarFile rf = new rarFile();
-            foreach (object o in aaa)
+            foreach (object o in compNodes)
             {
                 TreeNode cTN1 = (TreeNode)o;//库下的企业节点
                 TNInfoWeb cTN = new TNInfoWeb(cTN1);
@@ -158,7 +158,7 @@ namespace Interop.Office.Core
                     string strReturn = objReturn.ToString();
                     if (strReturn != "0" && strReturn != "-1")
                     {
-                        iFailure++;
+                        iSuccess++;
                     }
                     else
                     {
@@ -171,7 +171,7 @@ namespace Interop.Office.Core
                 }
             }
 
-            ResultStr += "操作已完成，成功插入【" + iFailure.ToString() + "】行！";
+            ResultStr += "操作已完成，成功插入【" + iSuccess.ToString() + "】行！";
             ResultStr += Environment.NewLine + "请FTP上传企业模型包到md/mdrar/目录下面！";
             MessageBox.Show(ResultStr);
         }
@@ -193,12 +193,12 @@ namespace Interop.Office.Core
         private void 修改扩展名删除文件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             //重命名文件,修改后缀名的方法
-            ZFileType.UpdateExtension UE = new ZFileType.UpdateExtension(FFtn.strFullPath);
+            ZFileType.UpdateExtension UE = new ZFileType.UpdateExtension(CurrTNInfo.strFullPath);
             UE.Show();
         }
         private void 图片处理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmAutoIMG frm = new frmAutoIMG(FFtn.strFullPath);
+            frmAutoIMG frm = new frmAutoIMG(CurrTNInfo.strFullPath);
             frm.Show();
         }
 
@@ -206,10 +206,10 @@ namespace Interop.Office.Core
         private void 把此节点改为dddToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (StringOperate.Alert("确认要把此节点改为【ddd】类节点吗，这将删除其子节点目录！", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
-            TreeNode start = FFCurrTN;
-            DirectoryInfo dir = new DirectoryInfo(FFtn.strFullPath);
+            TreeNode start = CurrTN;
+            DirectoryInfo dir = new DirectoryInfo(CurrTNInfo.strFullPath);
             //先设置配置文件
-            setDDD(FFtn.strFullPath, start, false);
+            setDDD(CurrTNInfo.strFullPath, start, false);
 
             if (!dir.Name.ToLower().StartsWith("ddd"))
             {
@@ -285,32 +285,32 @@ namespace Interop.Office.Core
                 return;
             }
 
-            ArrayList aaa = new ArrayList();
+            ArrayList compNodes = new ArrayList();
             if (StringOperate.Alert("要操作所有的企业吗?这可能需要很长时间", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 foreach (TreeNode tn1 in tv1List.Nodes)
                 {
                     foreach (TreeNode tn2 in tn1.Nodes)
                     {
-                        aaa.Add(tn2);
+                        compNodes.Add(tn2);
                     }
                 }
             }
             else
             {
-                if (FFtn != null && FFtn.bIsCompany)
+                if (CurrTNInfo != null && CurrTNInfo.bIsCompany)
                 {
-                    aaa.Add(FFCurrTN);
+                    compNodes.Add(CurrTN);
                 }
-                else if (FFtn != null && FFtn.bIsType)
+                else if (CurrTNInfo != null && CurrTNInfo.bIsType)
                 {
-                    foreach (TreeNode tn2 in FFCurrTN.Nodes)
+                    foreach (TreeNode tn2 in CurrTN.Nodes)
                     {
-                        aaa.Add(tn2);
+                        compNodes.Add(tn2);
                     }
                 }
             }
-            foreach (object o in aaa)
+            foreach (object o in compNodes)
             {
                 TreeNode tn1 = (TreeNode)o;//库下的企业节点
                 tn1.ExpandAll();
@@ -326,7 +326,7 @@ namespace Interop.Office.Core
                 AddOneFolder(dir2, tn1_1, 100, 0);
                 getTreeNodeMXID(tn1.Nodes);
 
-                string filepath = FFtn.compFullPath + "tvv6.mdzip";
+                string filepath = CurrTNInfo.compFullPath + "tvv6.mdzip";
                 if (System.IO.File.Exists(filepath)) System.IO.File.Delete(filepath);
                 tvs.SaveTreeViewData(tn1, filepath);
                 tn1_1.Remove(); //临时的文件节点不留在树上
@@ -509,7 +509,7 @@ namespace Interop.Office.Core
 
         private void 全部生成一遍记录错误ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            TreeNode start = FFCurrTN;
+            TreeNode start = CurrTN;
             if (start == null) return;
             FolderBrowserDialog fbdMain = new FolderBrowserDialog();
             fbdMain.Description = "请选择一个装配体文件保存目录!  ";
@@ -626,12 +626,12 @@ namespace Interop.Office.Core
                 {
                     if (f.ToLower().EndsWith(".png"))
                     {
-                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName.Replace(".jpg", ".png"), true);
+                        System.IO.File.Copy(f, CurrTNInfo.strFullPath + CurrTNInfo.strPicName.Replace(".jpg", ".png"), true);
                         StringOperate.Alert("保存当前节点【picture.png】完成！");
                     }
                     else if (f.ToLower().EndsWith(".jpg"))
                     {
-                        System.IO.File.Copy(f, FFtn.strFullPath + FFtn.strPicName, true);
+                        System.IO.File.Copy(f, CurrTNInfo.strFullPath + CurrTNInfo.strPicName, true);
                         StringOperate.Alert("保存当前节点【picture.jpg】完成！");
                     }
                 }
@@ -651,15 +651,15 @@ namespace Interop.Office.Core
                 return;
             }
 
-            TreeNode startTN = FFCurrTN;
+            TreeNode startTN = CurrTN;
             if (startTN == null) return;
 
-            if (!FFtn.bIsCompany)
+            if (!CurrTNInfo.bIsCompany)
             {
                 MessageBox.Show("只能在一个企业节点下执行此操作！");
                 return;
             }
-            int istid = FFtn.CompID;
+            int istid = CurrTNInfo.CompID;
             if (istid <= 0)
             {
                 MessageBox.Show("不知道企业的ID，无法操作！");
@@ -677,7 +677,7 @@ namespace Interop.Office.Core
             DBSqlWeb dbv = new DBSqlWeb();
             dbv.cnR = new SqlConnection(connStrSR);//因为操作的网络数据库，所以使用服务器的；
             dbv.cnW = new SqlConnection(connStrSW);
-            dbv.Excute("delete from [AProductMX] where CompID=" + FFtn.CompID, null, null);
+            dbv.Excute("delete from [AProductMX] where CompID=" + CurrTNInfo.CompID, null, null);
 
             //检查一下模块ID，如果找到了就向下传递
             string TypeNameStr = startTN.Parent.Text.Trim();
@@ -686,7 +686,7 @@ namespace Interop.Office.Core
 
             int iFailure = 0;
             int iSuccess = 0;
-            FFtn.tn.ExpandAll();
+            CurrTNInfo.tn.ExpandAll();
             int iPkgid = -1;
             createWebDBRef(dbv, startTN, istid, ref iSuccess, ref iFailure, iPkgid, iTypeID, 0);
             MessageBox.Show("成功插入【" + iSuccess + "】行数据,失败了【" + iFailure + "】行！");
@@ -755,15 +755,15 @@ namespace Interop.Office.Core
                 return;
             }
 
-            TreeNode startTN = FFCurrTN;
+            TreeNode startTN = CurrTN;
             if (startTN == null) return;
 
-            if (!FFtn.bIsCompany)
+            if (!CurrTNInfo.bIsCompany)
             {
                 MessageBox.Show("只能在一个企业节点下执行此操作！");
                 return;
             }
-            int istid = FFtn.CompID;
+            int istid = CurrTNInfo.CompID;
             if (istid <= 0)
             {
                 MessageBox.Show("不知道企业的ID，无法操作！");
@@ -778,17 +778,17 @@ namespace Interop.Office.Core
 
             int iFailure = 0;
             int iSuccess = 0;
-            int iRoses = 0;
-            FFtn.tn.ExpandAll();
+            int iUpdate = 0;
+            CurrTNInfo.tn.ExpandAll();
             int iPkgid = -1;
             
-            createWebDBRef_Two(wsr, startTN, istid, ref iSuccess, ref iRoses, ref iFailure, iPkgid, iTypeID, 0);
-            MessageBox.Show("成功插入【" + iSuccess + "】行数据,更新了【" + iRoses + "】行数据,失败了【" + iFailure + "】行！");
+            createWebDBRef_Two(wsr, startTN, istid, ref iSuccess, ref iUpdate, ref iFailure, iPkgid, iTypeID, 0);
+            MessageBox.Show("成功插入【" + iSuccess + "】行数据,更新了【" + iUpdate + "】行数据,失败了【" + iFailure + "】行！");
 
             if (iSuccess > 0)
             {
                 //刷新webTV树
-                object oor = wsr.InvokeWebService(WebServiceRef.url_Mgr, "Mgr", "refreshCompTree", new object[] { istid, strWebServicePwd });
+                wsr.InvokeWebService(WebServiceRef.url_Mgr, "Mgr", "refreshCompTree", new object[] { istid, strWebServicePwd });
             }
 
             //重新生成目录树，并保储下来
@@ -805,7 +805,7 @@ namespace Interop.Office.Core
                 fileNode.Nodes.Add(tn3);
             }
 
-            string strZpFile = FFtn.compFullPath + "tvv6.mdzip";
+            string strZpFile = CurrTNInfo.compFullPath + "tvv6.mdzip";
             if (System.IO.File.Exists(strZpFile)) System.IO.File.Delete(strZpFile);
             tvs.SaveTreeViewData(startTN, strZpFile);
 

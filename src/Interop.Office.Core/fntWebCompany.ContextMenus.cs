@@ -185,7 +185,7 @@ namespace Interop.Office.Core
 
         private void 打开当前节点所在的文件夹ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string path = Path.GetDirectoryName(this.FFtn.strFullPath);
+            string path = Path.GetDirectoryName(this.CurrTNInfo.strFullPath);
             if (Directory.Exists(path))
             {
                 Process.Start("explorer.exe", path);
@@ -194,17 +194,17 @@ namespace Interop.Office.Core
 
         private void OpenDatFileToolItem_Click(object sender, EventArgs e)
         {
-            if (this.FFCurrTN != null)
+            if (this.CurrTN != null)
             {
                 string type = (sender as ToolStripMenuItem).ToolTipText;
                 string path = "";
                 if (type == "tb.dat")
                 {
-                    path = this.FFtn.strTbdat;
+                    path = this.CurrTNInfo.strTbdat;
                 }
                 else
                 {
-                    path = this.FFtn.strDotdat;
+                    path = this.CurrTNInfo.strDotdat;
                 }
                 if (File.Exists(path))
                 {
@@ -215,12 +215,12 @@ namespace Interop.Office.Core
 
         private void 全部展开ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.FFCurrTN.ExpandAll();
+            this.CurrTN.ExpandAll();
         }
 
         private void 全部折叠ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.FFCurrTN.Collapse(false);
+            this.CurrTN.Collapse(false);
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -230,7 +230,7 @@ namespace Interop.Office.Core
 
         private void 刷新节点ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if ((this.FFCurrTN == null) || (this.FFCurrTN.Parent == null))
+            if ((this.CurrTN == null) || (this.CurrTN.Parent == null))
             {
                 if (this.bLibIsWeb)
                 {
@@ -251,7 +251,7 @@ namespace Interop.Office.Core
             }
             else
             {
-                TreeNode select = FFtn.compNode;
+                TreeNode select = CurrTNInfo.compNode;
                 if (select != null)
                 {
                     select.Nodes.Clear();
@@ -295,7 +295,7 @@ namespace Interop.Office.Core
                     {
                         Directory.CreateDirectory(newFullName);
                     }
-                    this.FFCurrTN = this.FFCurrTN; //改名后重新取当前节点的路径
+                    this.CurrTN = this.CurrTN; //改名后重新取当前节点的路径
                 }
                 if (this.bLibIsServer && !this.bLibIsWeb)
                 {
@@ -337,9 +337,9 @@ namespace Interop.Office.Core
 
         private void 删除节点ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string sFullPath = this.FFtn.strFullPath;
-            string sBackLocal = BackServerPath(this.FFtn.strFullPath);
-            if (StringOperate.Alert("确认要将：【" + this.FFtn.strFullPath + "】里的所有资料删除吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            string sFullPath = this.CurrTNInfo.strFullPath;
+            string sBackLocal = BackServerPath(this.CurrTNInfo.strFullPath);
+            if (StringOperate.Alert("确认要将：【" + this.CurrTNInfo.strFullPath + "】里的所有资料删除吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
             }
             else
@@ -381,16 +381,16 @@ namespace Interop.Office.Core
 
         private void 创建子目录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.FFtn.bIsType)
+            if (this.CurrTNInfo.bIsType)
             {
-                AddCompany form = new AddCompany(this.FFCurrTN.Name);
+                AddCompany form = new AddCompany(this.CurrTN.Name);
                 form.Show();
             }
-            else if (this.FFtn.bIsFolder || this.FFtn.bIsCompany)
+            else if (this.CurrTNInfo.bIsFolder || this.CurrTNInfo.bIsCompany)
             {
                 TreeNode newTN = new TreeNode("新建节点", 0, 1);
-                this.FFCurrTN.Nodes.Add(newTN);
-                if (this.FFtn.bIsCompany)
+                this.CurrTN.Nodes.Add(newTN);
+                if (this.CurrTNInfo.bIsCompany)
                 {
                     newTN.Name = "md_b\\新建节点" + newTN.Index;
                     newTN.Text = "新建节点" + newTN.Index;
@@ -403,9 +403,9 @@ namespace Interop.Office.Core
                 this.tv1List.LabelEdit = true;
                 newTN.BeginEdit();
             }
-            else if (this.FFtn.bIsFile)
+            else if (this.CurrTNInfo.bIsFile)
             {
-                string imgPath = this.FFtn.strFullPath + this.FFtn.strIMGName;
+                string imgPath = this.CurrTNInfo.strFullPath + this.CurrTNInfo.strIMGName;
                 if (Directory.Exists(imgPath))
                 {
                     StringOperate.Alert("简图目录已经存在！");
@@ -423,11 +423,11 @@ namespace Interop.Office.Core
 
         private void 创建零件目录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.FFtn.bIsFolder || this.FFtn.bIsCompany)
+            if (this.CurrTNInfo.bIsFolder || this.CurrTNInfo.bIsCompany)
             {
                 TreeNode newTN = new TreeNode("新建节点", 3, 3);
-                this.FFCurrTN.Nodes.Add(newTN);
-                if (this.FFtn.bIsCompany)
+                this.CurrTN.Nodes.Add(newTN);
+                if (this.CurrTNInfo.bIsCompany)
                 {
                     newTN.Name = "md_b\\bbb101_新建节点" + newTN.Index;
                     newTN.Text = "新建节点" + newTN.Index;
@@ -444,11 +444,11 @@ namespace Interop.Office.Core
 
         private void 创建装配目录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.FFtn.bIsFolder || this.FFtn.bIsCompany)
+            if (this.CurrTNInfo.bIsFolder || this.CurrTNInfo.bIsCompany)
             {
                 TreeNode newTN = new TreeNode("新建节点", 0, 1);
-                this.FFCurrTN.Nodes.Add(newTN);
-                if (this.FFtn.bIsCompany)
+                this.CurrTN.Nodes.Add(newTN);
+                if (this.CurrTNInfo.bIsCompany)
                 {
                     newTN.Name = "md_b\\ccc101_新建节点" + newTN.Index;
                     newTN.Text = "新建节点" + newTN.Index;
@@ -471,14 +471,14 @@ namespace Interop.Office.Core
             }
             else
             {
-                string path = this.FFtn.strFullPath;
-                if (this.FFtn.bIsType)
+                string path = this.CurrTNInfo.strFullPath;
+                if (this.CurrTNInfo.bIsType)
                 {
                     StringOperate.Alert("一次只能选择一个企业内的目录");
                 }
                 else
                 {
-                    if (this.FFtn.bIsCompany && !path.EndsWith(@"md_b\"))
+                    if (this.CurrTNInfo.bIsCompany && !path.EndsWith(@"md_b\"))
                     {
                         path = path + @"md_b\";
                     }
@@ -513,10 +513,10 @@ namespace Interop.Office.Core
                     {
                         StringOperate.Alert("连接服务器失败：" + msg);
                     }
-                    else if (StringOperate.Alert("确认要将：【" + this.FFtn.strFullPath + "】里的所有文件上传到服务器吗？", "上传提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    else if (StringOperate.Alert("确认要将：【" + this.CurrTNInfo.strFullPath + "】里的所有文件上传到服务器吗？", "上传提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        string localPath = this.FFtn.strFullPath;
-                        string backServerPath = this.BackServerPath(this.FFtn.strFullPath);
+                        string localPath = this.CurrTNInfo.strFullPath;
+                        string backServerPath = this.BackServerPath(this.CurrTNInfo.strFullPath);
                         int num = 0;
                         msg = this.tsp.saveFolderToServer2(localPath, backServerPath, ref num);
                         if (msg.Length > 0)
@@ -731,7 +731,7 @@ namespace Interop.Office.Core
                         }
                         else
                         {
-                            string filePath = System.Text.RegularExpressions.Regex.Replace(this.FFtn.strTbdat, "tb\\.dat", "list.dat", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                            string filePath = System.Text.RegularExpressions.Regex.Replace(this.CurrTNInfo.strTbdat, "tb\\.dat", "list.dat", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
                             DataTable tb;
                             if (File.Exists(filePath))
                             {
@@ -751,7 +751,7 @@ namespace Interop.Office.Core
                             string cont = this.bm.ChangeTBToString(tb);
                             if (cont.Length > 0)
                             {
-                                if (this.bm.bAdd2(this.FFtn.strTbdat))
+                                if (this.bm.bAdd2(this.CurrTNInfo.strTbdat))
                                 {
                                     cont = this.bm.mAdd2(cont);
                                 }
@@ -814,7 +814,6 @@ namespace Interop.Office.Core
             if (this.dgvMain.SelectedCells.Count > 0)
             {
                 DataGridViewCell cell = this.dgvMain.SelectedCells[0];
-                int currentColIdx = cell.ColumnIndex;
                 DataGridViewColumn col = this.dgvMain.Columns[cell.ColumnIndex];
                 string name = col.Name;
                 new StrReplace(this.dgvMain, name).Show();
@@ -872,25 +871,24 @@ namespace Interop.Office.Core
             saveFileDialog.FilterIndex = 1;
             saveFileDialog.Title = "保存所截的图片";
             saveFileDialog.DefaultExt = ".jpg";
-            saveFileDialog.InitialDirectory = this.FFtn.strFullPath.TrimEnd(new char[] { '\\' });
+            saveFileDialog.InitialDirectory = this.CurrTNInfo.strFullPath.TrimEnd(new char[] { '\\' });
             int selIndex = this.tabCtl.SelectedIndex;
             if (selIndex == 0)
             {
                 saveFileDialog.FilterIndex = 1;
                 saveFileDialog.DefaultExt = ".jpg";
-                saveFileDialog.FileName = this.FFtn.strPicName;
+                saveFileDialog.FileName = this.CurrTNInfo.strPicName;
             }
             else if (selIndex == 1)
             {
-                if (!Directory.Exists(this.FFtn.strFullPath + this.FFtn.strIMGName))
+                if (!Directory.Exists(this.CurrTNInfo.strFullPath + this.CurrTNInfo.strIMGName))
                 {
-                    Directory.CreateDirectory(this.FFtn.strFullPath + this.FFtn.strIMGName);
+                    Directory.CreateDirectory(this.CurrTNInfo.strFullPath + this.CurrTNInfo.strIMGName);
                 }
-                saveFileDialog.InitialDirectory = this.FFtn.strFullPath + this.FFtn.strIMGName;
+                saveFileDialog.InitialDirectory = this.CurrTNInfo.strFullPath + this.CurrTNInfo.strIMGName;
             }
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string fName = saveFileDialog.FileName;
                 IMGOperate oper = new IMGOperate();
                 bool ok = oper.KiSaveAsJPEG(bkImage, saveFileDialog.FileName, 80);
                 if (!ok)
@@ -902,19 +900,19 @@ namespace Interop.Office.Core
 
         private void 原始文本datToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DirectoryInfo dir = new DirectoryInfo(this.FFtn.strFullPath);
+            DirectoryInfo dir = new DirectoryInfo(this.CurrTNInfo.strFullPath);
             this.iAutoAddDatFile(dir, 1);
         }
 
         private void 设为都可用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DirectoryInfo dir = new DirectoryInfo(this.FFtn.strFullPath);
+            DirectoryInfo dir = new DirectoryInfo(this.CurrTNInfo.strFullPath);
             this.iAutoAddDatFile(dir, 2);
         }
 
         private void 设为只有注册用户能用ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DirectoryInfo dir = new DirectoryInfo(this.FFtn.strFullPath);
+            DirectoryInfo dir = new DirectoryInfo(this.CurrTNInfo.strFullPath);
             this.iAutoAddDatFile(dir, 3);
         }
 
@@ -952,7 +950,7 @@ namespace Interop.Office.Core
 
         private void 加密模型文件ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string backLocalFolder = this.FFtn.strFullPath;
+            string backLocalFolder = this.CurrTNInfo.strFullPath;
             DirectoryInfo di = new DirectoryInfo(backLocalFolder);
             bool bEncry = true;
             if ((sender as ToolStripMenuItem).Text.IndexOf("解") != -1)
@@ -973,12 +971,12 @@ namespace Interop.Office.Core
 
         private void 打包当前节点ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string typeName = this.FFtn.typeName;
-            string compName = this.FFtn.compName;
+            string typeName = this.CurrTNInfo.typeName;
+            string compName = this.CurrTNInfo.compName;
             string shortName = compName.Substring(3).Replace("集团", "").Replace("公司", "").Replace("有限", "").Replace("责任", "").Replace("技术", "").Replace("企业", "").Replace("股份", "").Replace("厂", "");
-            string mdpkgs = this.FFtn.strFullPath.TrimEnd(new char[] { '\\' });
+            string mdpkgs = this.CurrTNInfo.strFullPath.TrimEnd(new char[] { '\\' });
             mdpkgs = mdpkgs.Remove(mdpkgs.LastIndexOf('\\') + 1);
-            mdpkgs = (mdpkgs + typeName.Substring(3) + "_" + shortName + "_") + this.FFCurrTN.Text + ".mdpkgs";
+            mdpkgs = (mdpkgs + typeName.Substring(3) + "_" + shortName + "_") + this.CurrTN.Text + ".mdpkgs";
             string nullFile = AllData.StartUpPath + @"\IMG\null.mddat";
             if (!File.Exists(nullFile))
             {
@@ -991,8 +989,8 @@ namespace Interop.Office.Core
                 jm.Connstr = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + mdpkgs + ";Jet OLEDB:database Password=YOUR_DB_PASSWORD;Persist Security Info=True";
                 string compDatas = "";
                 string datas = "内容简介" + Environment.NewLine;
-                this.TraverseDir_toMdpkgs(new DirectoryInfo(this.FFtn.compFullPath), jm, false, ref compDatas, "");
-                DirectoryInfo di = new DirectoryInfo(this.FFtn.strFullPath);
+                this.TraverseDir_toMdpkgs(new DirectoryInfo(this.CurrTNInfo.compFullPath), jm, false, ref compDatas, "");
+                DirectoryInfo di = new DirectoryInfo(this.CurrTNInfo.strFullPath);
                 this.TraverseDir_toMdpkgs(di, jm, true, ref datas, "");
                 jm.Excute("insert into [info]([name],[value]) values('type','" + typeName.Replace("'", "''") + "')");
                 jm.Excute("insert into [info]([name],[value]) values('comp','" + compName.Replace("'", "''") + "')");

@@ -29,8 +29,7 @@ namespace Interop.Office.Core
 				}
 				if (!hasCfg)
 				{
-					SolidWorks.Interop.sldworks.Configuration config =
-						Part.AddConfiguration3(confName, confName, confName + "alter", (int)swConfigurationOptions2_e.swConfigOption_MinFeatureManager);
+					Part.AddConfiguration3(confName, confName, confName + "alter", (int)swConfigurationOptions2_e.swConfigOption_MinFeatureManager);
 				}
 				Part.ShowConfiguration2(confName);
 			}
@@ -356,10 +355,10 @@ namespace Interop.Office.Core
 			#region 生成干净，没有数据和自动赋值的文件
 
 			int tRowIndex = rowIndex;
-			TreeNode tCurrFFCurrTN = FFCurrTN;
+			TreeNode tCurrTN = CurrTN;
 
 			//1、获取文档列表
-			System.Data.DataTable dtLinkAsm = BackDTByFullPath(FFtn.strDotdat);
+			System.Data.DataTable dtLinkAsm = BackDTByFullPath(CurrTNInfo.strDotdat);
 			if (dtLinkAsm == null || dtLinkAsm.Rows.Count == 0) return null;
 
 			//2、当前修改的表格信息
@@ -370,7 +369,7 @@ namespace Interop.Office.Core
 			}
 
 			//3、取当前零件节点的父节点，准备导航到新保存的各个零件节点
-			TreeNode node2 = FFCurrTN.Parent;
+			TreeNode node2 = CurrTN.Parent;
 			if (node2 == null) return null;
 
 			int Err = 0;
@@ -400,8 +399,8 @@ namespace Interop.Office.Core
 					continue;
 				}
 
-				FFCurrTN = node;
-				treeView1_AfterSelect(null, new TreeViewEventArgs(FFCurrTN));
+				CurrTN = node;
+				treeView1_AfterSelect(null, new TreeViewEventArgs(CurrTN));
 				dgvMain.Refresh();   //按零件限定了标题内容
 
 				if (dgvMain.Rows.Count == 0)
@@ -440,8 +439,8 @@ namespace Interop.Office.Core
 			}
 
 			//3、重新导航到原来装配体种，并恢复所有零件属性
-			FFCurrTN = tCurrFFCurrTN;
-			treeView1_AfterSelect(null, new TreeViewEventArgs(FFCurrTN));
+			CurrTN = tCurrTN;
+			treeView1_AfterSelect(null, new TreeViewEventArgs(CurrTN));
 			rowIndex = tRowIndex;
 
 			dgvMain.ClearSelection();

@@ -35,7 +35,7 @@ namespace Interop.Office.Core
                 }
 
                 swPart.ClearSelection2(true);
-                objFace1 = (SolidWorks.Interop.sldworks.Entity)part.GetEntityByName("PlaneGearIn", 2);
+                objFace1 = (SolidWorks.Interop.sldworks.Entity)part.GetEntityByName("PlaneGearIn", (int)swSelectType_e.swSelFACES);
                 objFace1.Select4(false, null);
                 swPart.InsertSketch2(true);
                 swPart.ShowNamedView2("*正视于", 0);
@@ -77,7 +77,7 @@ namespace Interop.Office.Core
                 }
                 else
                 {//内齿
-                    objFace2 = (SolidWorks.Interop.sldworks.Entity)part.GetEntityByName("PlaneGearIn2", 2);
+                    objFace2 = (SolidWorks.Interop.sldworks.Entity)part.GetEntityByName("PlaneGearIn2", (int)swSelectType_e.swSelFACES);
                     objFace2.Select4(true, null);
                     swPart.FeatureManager.FeatureExtrusion(true, false, true, (int)swEndConditions_e.swEndCondUpToSurface, 0,
                         0.01, 0.01, false, false, false, false, 0.01745329251994, 0.01745329251994, false, false, false, false,
@@ -158,8 +158,8 @@ namespace Interop.Office.Core
         {//生成x_b格式的零件
             string fileName = this.strID;
             string str1 = "";
-            if (FFtn.arFiles.Contains(fileName.ToLower() + ".all")) str1 = FFtn.strFullPath + fileName + ".all";
-            else if (FFtn.arFiles.Contains(fileName.ToLower() + ".x_b")) str1 = FFtn.strFullPath + fileName + ".x_b";
+            if (CurrTNInfo.arFiles.Contains(fileName.ToLower() + ".all")) str1 = CurrTNInfo.strFullPath + fileName + ".all";
+            else if (CurrTNInfo.arFiles.Contains(fileName.ToLower() + ".x_b")) str1 = CurrTNInfo.strFullPath + fileName + ".x_b";
             else
             {
                 StringOperate.Alert("操作失败!文件丢失!");
@@ -170,13 +170,13 @@ namespace Interop.Office.Core
             {
                 str2 = this.strASMTempPath + DateTime.Now.Ticks.ToString() + "\\";
                 if (!Directory.Exists(str2)) Directory.CreateDirectory(str2);
-                str2 = str2 + this.FFCurrTN.Text + "-" + fileName + ".sldasm";
+                str2 = str2 + this.CurrTN.Text + "-" + fileName + ".sldasm";
             }
             else
             {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.Title = "请选择您当前的工作路径!生成的零件将保存在【外购件】文件夹下!";
-                sfd.FileName = this.FFCurrTN.Text + "-" + fileName + ".sldasm";
+                sfd.FileName = this.CurrTN.Text + "-" + fileName + ".sldasm";
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
                     str2 = sfd.FileName;
@@ -194,7 +194,7 @@ namespace Interop.Office.Core
             string asmname = str2.Substring(str2.LastIndexOf('\\') + 1);
             string dirname = asmname.Remove(asmname.IndexOf('.'));
             if (!Directory.Exists(path + dirname)) Directory.CreateDirectory(path + dirname);
-            string savePath = path + dirname + "\\" + this.FFCurrTN.Text + ".x_b";
+            string savePath = path + dirname + "\\" + this.CurrTN.Text + ".x_b";
             File.Copy(str1, savePath);
             AllData.iSwApp.LoadFile2(savePath, "");
             ModelDoc2 swModel = (SolidWorks.Interop.sldworks.ModelDoc2)AllData.iSwApp.ActiveDoc;
@@ -204,7 +204,7 @@ namespace Interop.Office.Core
             int e = 0;
             int w = 0;
             string newfilename = path + dirname + "\\" + asmname;
-            bool b1 = swModel.SaveAs4(newfilename, 0, 1, ref e, ref w);
+            swModel.SaveAs4(newfilename, (int)swSaveAsVersion_e.swSaveAsCurrentVersion, (int)swSaveAsOptions_e.swSaveAsOptions_Silent, ref e, ref w);
             swModel.Save2(true);
             swModel.ShowNamedView2("*等轴测", 7);
             swModel.ViewZoomtofit2();
@@ -217,17 +217,17 @@ namespace Interop.Office.Core
             string fileName = this.strID;
             string str = "";
             
-            string str2 = FFtn.strFullPath + fileName;
-            if(FFtn.arFiles.Contains(fileName.ToLower() + ".end"))
+            string str2 = CurrTNInfo.strFullPath + fileName;
+            if(CurrTNInfo.arFiles.Contains(fileName.ToLower() + ".end"))
             {
                 str2 += ".end";
-                str += BackStringByFullPath(FFtn.compFullPath + "title.txt", Encoding.UTF8);
+                str += BackStringByFullPath(CurrTNInfo.compFullPath + "title.txt", Encoding.UTF8);
             }
-            else if (FFtn.arFiles.Contains(fileName.ToLower() + ".all"))
+            else if (CurrTNInfo.arFiles.Contains(fileName.ToLower() + ".all"))
             {
                 str2 += ".all";
             }
-            else if (FFtn.arFiles.Contains(fileName.ToLower() + ".swb"))
+            else if (CurrTNInfo.arFiles.Contains(fileName.ToLower() + ".swb"))
             {
                 str2 += ".swb";
             }
@@ -404,7 +404,7 @@ namespace Interop.Office.Core
         /// <param name="e"></param>
         private void 当前企业配置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string filename = FFtn.compFullPath + "cmp.cfg";
+            string filename = CurrTNInfo.compFullPath + "cmp.cfg";
             if (File.Exists(filename))
             {
                 StringOperate.OpenByShell(filename);
@@ -444,8 +444,8 @@ namespace Interop.Office.Core
         private void 保存数据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (this.dgvMain.DataSource == null) return;
-            string path1 = this.FFtn.strTbdat;
-            string path2 = this.FFtn.strDotdat;
+            string path1 = this.CurrTNInfo.strTbdat;
+            string path2 = this.CurrTNInfo.strDotdat;
 
             DataTable _dt = null;
             DataTable _dtDim = null;

@@ -22,8 +22,8 @@ namespace Interop.Office.Core
     {
         private void SetDataGridViews()
         {
-            if (FFtn == null) return;
-            if (!FFtn.bIsFile)
+            if (CurrTNInfo == null) return;
+            if (!CurrTNInfo.bIsFile)
             {
                 
                 dgvMain.Columns.Clear();
@@ -32,12 +32,12 @@ namespace Interop.Office.Core
 
             firstColName = PSetUp.FirstColName;
 
-            dt = BackDTByFullPath(FFtn.strTbdat);
-            dtDim = BackDTByFullPath(FFtn.strDotdat);
+            dt = BackDTByFullPath(CurrTNInfo.strTbdat);
+            dtDim = BackDTByFullPath(CurrTNInfo.strDotdat);
 
-            if (dt == null && FFtn.arFiles.Contains("tb" + PSetUp.ExcelExtension))
+            if (dt == null && CurrTNInfo.arFiles.Contains("tb" + PSetUp.ExcelExtension))
             {
-                string excelFile = FFtn.strFullPath + "tb" + PSetUp.ExcelExtension;
+                string excelFile = CurrTNInfo.strFullPath + "tb" + PSetUp.ExcelExtension;
                 CheckAndDownFile(excelFile);
                 if (File.Exists(excelFile))
                 {
@@ -51,8 +51,8 @@ namespace Interop.Office.Core
 
                         string s = bm.ChangeTBToString(dt);
                         s = bm.mAdd(s);
-                        bm.WriteTextFileCreate(FFtn.strTbdat, s, null);
-                        tsp.TCPUpFile(FFtn.strTbdat, BackServerPath(FFtn.strTbdat));
+                        bm.WriteTextFileCreate(CurrTNInfo.strTbdat, s, null);
+                        tsp.TCPUpFile(CurrTNInfo.strTbdat, BackServerPath(CurrTNInfo.strTbdat));
                     }
                 }
             }
@@ -84,7 +84,7 @@ namespace Interop.Office.Core
 
             if (dt == null)
             {
-                foreach (object file in FFtn.arFiles)
+                foreach (object file in CurrTNInfo.arFiles)
                 {
                     int pointi = file.ToString().LastIndexOf('.');
                     if (pointi > 0)
@@ -112,7 +112,7 @@ namespace Interop.Office.Core
                 dt.Columns.Add(firstColName, typeof(string));
                 dt.Columns.Add("path", typeof(string));
                 dt.Columns.Add("savename", typeof(string));
-                foreach (object file in FFtn.arFiles)
+                foreach (object file in CurrTNInfo.arFiles)
                 {
                     string FileType = Path.GetExtension(file.ToString());
                     if (FileType == ".sldprt")
@@ -178,8 +178,6 @@ namespace Interop.Office.Core
                         for (int j = 0; j < dgvMain.Rows.Count; j++)
                         {
 
-                            object CurrGridV1 = dgvMain.Rows[j].Cells[column.Name].Value;
-
 
                             if (BHasData)
                             {
@@ -207,7 +205,7 @@ namespace Interop.Office.Core
                                     }
                                     else if (CurrGridVD.ToString().IndexOf('~') != -1)
                                     {
-                                        sSomeData += FFtn.getListItems(colname, CurrGridVD.ToString());
+                                        sSomeData += CurrTNInfo.getListItems(colname, CurrGridVD.ToString());
                                     }
                                     else
                                     {
@@ -289,34 +287,34 @@ namespace Interop.Office.Core
         }
         private void SetTechInfo()
         {
-            if (FFtn == null) return;
-            string fullPath = FFtn.strDescA;
+            if (CurrTNInfo == null) return;
+            string fullPath = CurrTNInfo.strDescA;
             if (bLibIsWeb)
             {
-                fullPath = "http://www.partsportal.example/MD/MD3DParts/" + FFtn.strDescA.Substring(TNInfoWeb.strBasePath.Length);
+                fullPath = "http://www.partsportal.example/MD/MD3DParts/" + CurrTNInfo.strDescA.Substring(TNInfoWeb.strBasePath.Length);
             }
             else
             {
                 CheckAndDownFile(fullPath);
                 if (bLibIsServer)
                 {
-                    string sFFCurrTN = "";
+                    string strHtml = "";
 
                     if (CheckAndDownFile_DownOK)
                     {
                         string folder = fullPath.Remove(fullPath.LastIndexOf('\\') + 1);
-                        sFFCurrTN = bm.ReadTextFile(fullPath, Encoding.UTF8, false);
-                        Match mImage = Regex.Match(sFFCurrTN, "<img[^>]*? src=['\"]([\\W\\w]*?)['\"]", RegexOptions.IgnoreCase);
+                        strHtml = bm.ReadTextFile(fullPath, Encoding.UTF8, false);
+                        Match mImage = Regex.Match(strHtml, "<img[^>]*? src=['\"]([\\W\\w]*?)['\"]", RegexOptions.IgnoreCase);
 
                         while (mImage.Success)
                         {
-                            string getOne1 = mImage.Groups[1].Value.Trim(new char[] { '\'', '"', ' ' });
-                            if (getOne1.ToLower().StartsWith("http://") || getOne1.ToLower().StartsWith("www."))
+                            string strSrc = mImage.Groups[1].Value.Trim(new char[] { '\'', '"', ' ' });
+                            if (strSrc.ToLower().StartsWith("http://") || strSrc.ToLower().StartsWith("www."))
                             {
                             }
                             else
                             {
-                                CheckAndDownFile(folder + getOne1.Replace("/", "\\"));
+                                CheckAndDownFile(folder + strSrc.Replace("/", "\\"));
                             }
                             mImage = mImage.NextMatch();
                         }
@@ -326,7 +324,7 @@ namespace Interop.Office.Core
 
                 if (!File.Exists(fullPath))
                 {
-                    CreateOneNodeHtm(FFCurrTN, false);
+                    CreateOneNodeHtm(CurrTN, false);
                 }
             }
             webInfo.Navigate(fullPath);
@@ -336,7 +334,7 @@ namespace Interop.Office.Core
         {
             if (tn == null) return;
             TNInfoWeb Currtn = new TNInfoWeb(tn);
-            if (Currtn.arFiles == null) FFCurrTN = tn;
+            if (Currtn.arFiles == null) CurrTN = tn;
             string e = "";
             if (Currtn.bIsFile)
             {
@@ -346,7 +344,7 @@ namespace Interop.Office.Core
                     e += "<img id='img_Picture2' src=\"" + Currtn.strPicName.Replace(".jpg", ".png") + "\" />" + Environment.NewLine;
                 }
                 string strTbdat = Currtn.strTbdat.Substring(Currtn.strTbdat.LastIndexOf('\\') + 1);
-                if (FFtn.arFiles.Contains(strTbdat.ToLower()))
+                if (CurrTNInfo.arFiles.Contains(strTbdat.ToLower()))
                 {
                     SetDataGridViews();
                     e += ChangeDGVToHTML(dgvMain);
@@ -355,14 +353,14 @@ namespace Interop.Office.Core
             }
             else
             {
-                if (FFtn.bIsCompany)
+                if (CurrTNInfo.bIsCompany)
                 {
-                    e += "<img src='" + FFtn.strPicName + "' /><br />" + Environment.NewLine;
+                    e += "<img src='" + CurrTNInfo.strPicName + "' /><br />" + Environment.NewLine;
                 }
-                if (FFtn.arFiles.Contains("desca.txt"))
+                if (CurrTNInfo.arFiles.Contains("desca.txt"))
                 {
                     e += "<div style=\"line-height:180%;\" >";
-                    e += BackStringByFullPath(FFtn.strFullPath + "descA.txt", Encoding.Default).Replace(Environment.NewLine, "<br/>");
+                    e += BackStringByFullPath(CurrTNInfo.strFullPath + "descA.txt", Encoding.Default).Replace(Environment.NewLine, "<br/>");
                     e += "</div>";
                 }
                 string f = "";
@@ -396,20 +394,20 @@ namespace Interop.Office.Core
             }
             string sPicAffix = Currtn.strIMGName;
 
-            ArrayList ArDirs = ReadFileAndFolderName(Currtn.strFullPath + sPicAffix, 1, false);
-            foreach (object Aol in ArDirs)
+            ArrayList arImgFiles = ReadFileAndFolderName(Currtn.strFullPath + sPicAffix, 1, false);
+            foreach (object fileName in arImgFiles)
             {
-                string a1 = Aol.ToString().ToLower();
-                string a2 = Currtn.strFullPath + sPicAffix + "\\" + Aol.ToString();
+                string a1 = fileName.ToString().ToLower();
+                string a2 = Currtn.strFullPath + sPicAffix + "\\" + fileName.ToString();
                 CheckAndDownFile(a2);
                 if (a1.EndsWith(".jpg") || a1.EndsWith(".png") || a1.EndsWith(".jpeg"))
                 {
-                    e += "<img src=\"" + sPicAffix + "/" + Aol.ToString() + "\" />" + Environment.NewLine;
+                    e += "<img src=\"" + sPicAffix + "/" + fileName.ToString() + "\" />" + Environment.NewLine;
                 }
                 else if (a1.EndsWith(".pdf") || a1.EndsWith(".mht") || a1.EndsWith(".htm") || a1.EndsWith(".doc"))
                 {
-                    e = "<a style='line-height:35px;' href=\"" + sPicAffix + "/" + Aol.ToString() + "\" target='_blank'>" +
-                        Aol.ToString() + "</a><br/>" + Environment.NewLine + e;
+                    e = "<a style='line-height:35px;' href=\"" + sPicAffix + "/" + fileName.ToString() + "\" target='_blank'>" +
+                        fileName.ToString() + "</a><br/>" + Environment.NewLine + e;
                 }
             }
             bool bIsCreate = e.Length > 0;
@@ -453,10 +451,10 @@ namespace Interop.Office.Core
                 if (!column.Visible || column.Name.IndexOf("注册提示") != -1)
                     dgv.Columns.Remove(column);
             }
-            int FF98 = dgv.Columns.Count;
-            if (FF98 > 8) FF98 = 8;
+            int iColCount = dgv.Columns.Count;
+            if (iColCount > 8) iColCount = 8;
             string strHtml = "<table id=\"tbStyles\" ><tr>";
-            for (int i = 0; i < FF98; i++)
+            for (int i = 0; i < iColCount; i++)
             {
                 strHtml += "<td>" + dgv.Columns[i].HeaderText + "</td>";
             }
@@ -464,7 +462,7 @@ namespace Interop.Office.Core
             foreach (DataGridViewRow row in dgv.Rows)
             {
                 strHtml += "<tr>";
-                for (int j = 0; j < FF98; j++)
+                for (int j = 0; j < iColCount; j++)
                 {
                     strHtml += "<td>" + (row.Cells[j].Value == null ? "" : row.Cells[j].Value.ToString()) + "</td>";
                 }
@@ -477,14 +475,14 @@ namespace Interop.Office.Core
         private void linkWebPage_Click(object sender, EventArgs e)
         {
             string url = "http://www.partsportal.example/search/search.aspx?a=" + Dbtool2.strError.ToString() + "&b=" + Dbtool2.strError.Text.ToString();
-            if (FFtn != null)
+            if (CurrTNInfo != null)
             {
-                if (FFtn.typeName.Length > 0)
+                if (CurrTNInfo.typeName.Length > 0)
                 {
-                    url += "&t=" + FFtn.typeName;
-                    if (FFtn.compName.Length > 3)
+                    url += "&t=" + CurrTNInfo.typeName;
+                    if (CurrTNInfo.compName.Length > 3)
                     {
-                        char[] zf = FFtn.compName.Substring(3).ToCharArray();
+                        char[] zf = CurrTNInfo.compName.Substring(3).ToCharArray();
                         string zf1="";
                         foreach (char c in zf)
                         {
@@ -515,9 +513,9 @@ namespace Interop.Office.Core
             else
             {
                 string fullPath = "http://www.partsportal.example/MD/MDV6.aspx";
-                if (FFtn != null)
+                if (CurrTNInfo != null)
                 {
-                    string s1 = FFtn.strNodePath.Replace('\\','/').TrimEnd(new char[] { '/' });
+                    string s1 = CurrTNInfo.strNodePath.Replace('\\','/').TrimEnd(new char[] { '/' });
                     s1 = HttpUtility.UrlEncode(s1);
                     fullPath += "?path=" + s1;
                 }
@@ -528,7 +526,7 @@ namespace Interop.Office.Core
                 if (webOnline.Document != null)
                 {
                     HtmlElement he = webOnline.Document.GetElementById("MdbNotRefreshInOneComp");
-                    if (he != null && FFtn != null)
+                    if (he != null && CurrTNInfo != null)
                     {
                         int k = fullPath.IndexOf("md_b");
                         if (k != -1)
@@ -645,11 +643,11 @@ namespace Interop.Office.Core
                 s2 = s2.Substring(dd1 + 1);
             }
            
-            foreach (TreeNode tn1 in FFCurrTN.Nodes)
+            foreach (TreeNode tn1 in CurrTN.Nodes)
             {
                 if (tn1.Text.ToLower().Equals(s2) || tn1.Name.ToLower().Equals(s1))
                 {
-                    FFCurrTN.Expand();
+                    CurrTN.Expand();
                     lastColorNode = tn1;
                     lastColorNode.BackColor = Color.FromArgb(222, 222, 222);
                     tn1.EnsureVisible();
@@ -693,13 +691,13 @@ namespace Interop.Office.Core
                 }
                 else
                 {
-                    if (FFCurrTN == null)
+                    if (CurrTN == null)
                     {
                         webInfo.Navigate(TNInfoWeb.strBasePath + "descA.htm");
                     }
                     else
                     {
-                        CreateOneNodeHtm(FFCurrTN, true);
+                        CreateOneNodeHtm(CurrTN, true);
                         SetTechInfo();
                     }
                 }
@@ -712,7 +710,7 @@ namespace Interop.Office.Core
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (FFtn == null) return;
+            if (CurrTNInfo == null) return;
             switch (tabCtl.SelectedIndex)
             {
                 case 0:
@@ -915,19 +913,19 @@ namespace Interop.Office.Core
                 string FullPath = BackServerPath(ClientFullPath);
 
 
-                string[] sails = null;
+                string[] strNames = null;
                 if (bLibIsWeb)
                 {
-                    sails = tvs.GetFileAndFolderNames(FullPath, tv2File);
+                    strNames = tvs.GetFileAndFolderNames(FullPath, tv2File);
                 }
                 else
                 {
-                    sails = tsp.ReadFileAndFolderName(FullPath);
+                    strNames = tsp.ReadFileAndFolderName(FullPath);
                 }
 
-                if (sails != null && sails.Length > 0)
+                if (strNames != null && strNames.Length > 0)
                 {
-                    foreach (string s1 in sails)
+                    foreach (string s1 in strNames)
                     {
                         string s = s1;
                         if (bToLower) s = s.ToLower();

@@ -64,7 +64,7 @@ namespace Interop.Office.Core
         {
             Button btnForward = btnHidden;
             Button btnBack = btnDisplay;
-            Point po = new Point(splitPPt.SplitterDistance - 1, (Int16)Convert.ToInt16(splitPPt.Height / 2));
+            Point po = new Point(splitPPt.SplitterDistance - 1, Convert.ToInt16(splitPPt.Height / 2));
             btnBack.Location = po;
             btnForward.Location = po;
         }
@@ -309,15 +309,15 @@ namespace Interop.Office.Core
                 swAssem = (ModelDoc2)AllData.iSwApp.ActiveDoc;
             }
 
-            if (FFtn.bIsAsm)
+            if (CurrTNInfo.bIsAsm)
                 swPart = CreateFileAssembly();
-            else if (FFtn.bIsPart)
+            else if (CurrTNInfo.bIsPart)
                 swPart = CreateFilePrtdot(false, "", true, "");
-            else if (FFtn.arFiles.Contains("dot.prtdot"))
+            else if (CurrTNInfo.arFiles.Contains("dot.prtdot"))
                 swPart = CreateFilePrtdot(true, "", false, "");
-            else if (FFtn.arFiles.Contains(strID + ".end") || FFtn.arFiles.Contains(strID.ToLower() + ".end"))
+            else if (CurrTNInfo.arFiles.Contains(strID + ".end") || CurrTNInfo.arFiles.Contains(strID.ToLower() + ".end"))
             {
-                CheckAndDownFile(FFtn.compFullPath + "title.txt");
+                CheckAndDownFile(CurrTNInfo.compFullPath + "title.txt");
                 CreateFileSwb();
             }
             else CreateFileX_B();
@@ -329,7 +329,7 @@ namespace Interop.Office.Core
                 aa.AddPartToAssem(ref swAssem, ref swPart, btnOKAsmbly,null,null);
             }
 
-            int mxID = getMXID(FFCurrTN, "");
+            int mxID = getMXID(CurrTN, "");
             if (mxID > 0)
             {
                 try
@@ -375,7 +375,6 @@ namespace Interop.Office.Core
 
         private void AddProperty(ModelDoc2 Part)
         {
-            bool isAss = Part.GetType() == (int)swDocumentTypes_e.swDocASSEMBLY;
             string strCfgO = "";
             Configuration swConf = (Part.ConfigurationManager).ActiveConfiguration;
             if (swConf != null) strCfgO = swConf.Name;
@@ -419,7 +418,7 @@ namespace Interop.Office.Core
                                 continue;
                             }
 
-                            bool bh= AllData.setPartMaterial(null, pd, "", attConfigName, strTempExtractValue);
+                            AllData.setPartMaterial(null, pd, "", attConfigName, strTempExtractValue);
                             strOutMaterialProperty = pd.GetMaterialPropertyName2(attConfigName, out strTemppt);
 
                             if (strOutMaterialProperty.Length > 0 || ri.SWAtt.Length > 0)
@@ -534,7 +533,7 @@ namespace Interop.Office.Core
         {
 
             DataGridViewRow dr = dgvMain.Rows[rowIndex];
-            string modelPath = FFtn.strSldFullName;
+            string modelPath = CurrTNInfo.strSldFullName;
             CheckAndDownFile(modelPath);
 
 
@@ -568,7 +567,7 @@ namespace Interop.Office.Core
                 string fSavePath = "";
                 if (strASMTempPath.Length > 0)
                 {
-                    fSavePath = strASMTempPath + FFCurrTN.Name + "\\" + SaveName + ".sldprt";
+                    fSavePath = strASMTempPath + CurrTN.Name + "\\" + SaveName + ".sldprt";
                 }
                 else
                 {
@@ -634,7 +633,7 @@ namespace Interop.Office.Core
             updatePartAndCfgName(swPart);
             swPart.SetTitle2(SaveName + ".SLDPRT");
 
-            swPart = SetDimension(swPart, FFtn.strDotdat, cfgName);
+            swPart = SetDimension(swPart, CurrTNInfo.strDotdat, cfgName);
 
             checkIsGear(swPart);
             AddProperty(swPart);

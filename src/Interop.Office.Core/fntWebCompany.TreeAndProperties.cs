@@ -240,9 +240,9 @@ namespace Interop.Office.Core
                 {
                     if (strValue.Length == 0)
                     {
-                        if (FFtn.compName.Length > 3)
+                        if (CurrTNInfo.compName.Length > 3)
                         {
-                            strValue = FFtn.compName.Substring(3);
+                            strValue = CurrTNInfo.compName.Substring(3);
                         }
                         strValue = "";
                         SetDGVValue("生产厂家", strValue);
@@ -253,7 +253,7 @@ namespace Interop.Office.Core
                 {
                     if (strValue.Length == 0)
                     {
-                        strValue = FFtn.tn.Text;
+                        strValue = CurrTNInfo.tn.Text;
                         SetDGVValue("名称", strValue);
                         continue;
                     }
@@ -491,16 +491,16 @@ namespace Interop.Office.Core
 
         private void btnInMyList_Click(object sender, EventArgs e)
         {
-            if (FFtn.bIsCompany)
+            if (CurrTNInfo.bIsCompany)
             {
-                if (FFtn.CompID > 0)
+                if (CurrTNInfo.CompID > 0)
                 {
                     if (TransWeb.LoginID > 0)
                     {
                         try
                         {
                             my3dparts.MDTool mt = new my3dparts.MDTool();
-                            string str = mt.addCollectComp(TransWeb.LoginID, FFtn.CompID, "", 0);
+                            string str = mt.addCollectComp(TransWeb.LoginID, CurrTNInfo.CompID, "", 0);
                             StringOperate.Alert(str.ToString());
                         }
                         catch (Exception msg)
@@ -860,10 +860,10 @@ namespace Interop.Office.Core
             {
                 if (bLibIsWeb)
                 {
-                    if (FFtn.bIsCompany)
+                    if (CurrTNInfo.bIsCompany)
                     {
                         tn.Nodes.Clear();
-                        string strFile = FFtn.strFullPath + "tvv6.mdzip";
+                        string strFile = CurrTNInfo.strFullPath + "tvv6.mdzip";
                         CheckAndDownFile(strFile);
                         if (System.IO.File.Exists(strFile))
                         {
@@ -899,16 +899,16 @@ namespace Interop.Office.Core
             {
                 if (TransWeb.LoginID > 0)
                 {
-                    if (FFtn.bIsCompany)
+                    if (CurrTNInfo.bIsCompany)
                     {
-                        if (FFtn.CompID > 0)
+                        if (CurrTNInfo.CompID > 0)
                         {
-                            if (htMyCompIDs.ContainsKey(FFtn.CompID.ToString()))
+                            if (htMyCompIDs.ContainsKey(CurrTNInfo.CompID.ToString()))
                             {
                             }
                             else
                             {
-                                FFtn.tn.ContextMenuStrip = cMenuFav;
+                                CurrTNInfo.tn.ContextMenuStrip = cMenuFav;
                             }
                         }
                     }
@@ -919,7 +919,7 @@ namespace Interop.Office.Core
         {
             TreeNode tn = e.Node;
             if (tn == null) return;
-            FFCurrTN = tn;
+            CurrTN = tn;
             if (tn.Nodes.Count == 1 && tn.Nodes[0].Text == "Temp")
             {
                 treeView1_AfterExpand(tn.TreeView, new TreeViewEventArgs(tn));

@@ -186,14 +186,14 @@ namespace Interop.Office.Core
 
         private void 清理现有数据ToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.TreeNode tn = FFCurrTN;
+            System.Windows.Forms.TreeNode tn = CurrTN;
             if (tn == null)
                 return;
-            if (!FFtn.bIsCompany)
+            if (!CurrTNInfo.bIsCompany)
                 System.Windows.Forms.MessageBox.Show("只能在一个企业节点下执行此操作！");
             else
             {
-                int compID = FFtn.CompID;
+                int compID = CurrTNInfo.CompID;
                 if (compID <= 0)
                     System.Windows.Forms.MessageBox.Show("不知道企业的ID，无法操作！");
                 else
@@ -202,7 +202,7 @@ namespace Interop.Office.Core
 
                     if (System.Windows.Forms.MessageBox.Show("要清空这个企业的所有原有数据吗? 清空后建议重新录入。", "提示", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                     {
-                        object objID = dbv.InvokeWebService(WebServiceRef.url_Mgr, "Mgr", "setAProductMXListNull", new object[] { FFtn.CompID, strWebServicePwd });
+                        object objID = dbv.InvokeWebService(WebServiceRef.url_Mgr, "Mgr", "setAProductMXListNull", new object[] { CurrTNInfo.CompID, strWebServicePwd });
                         if (objID != null)
                         {
                             System.Windows.Forms.MessageBox.Show("清空原有数据信息：" + objID.ToString());

@@ -25,8 +25,8 @@ namespace Interop.Office.Core
         private IMGOperate IMGop = null;
         private Dbtool Dbtool2 = null;
 
-        private TNInfoWeb FFtn = null;
-        private TreeNode zzzFFCurrTN = null;
+        private TNInfoWeb CurrTNInfo = null;
+        private TreeNode zzzCurrTN = null;
         private DataTable dt = null;
         private DataTable dtDim = null;
         private int rowIndex = -1;
@@ -57,20 +57,20 @@ namespace Interop.Office.Core
             InitializeComponent();
         }
 
-        //当前选中的节点，设置时同时生成FFtn，并读取节点目录下的文件名（小写）
-        internal TreeNode FFCurrTN
+        //当前选中的节点，设置时同时生成CurrTNInfo，并读取节点目录下的文件名（小写）
+        internal TreeNode CurrTN
         {
-            get { return zzzFFCurrTN; }
+            get { return zzzCurrTN; }
             set
             {
-                zzzFFCurrTN = value;
+                zzzCurrTN = value;
                 if (value == null)
                 {
-                    FFtn = null;
+                    CurrTNInfo = null;
                     return;
                 }
-                FFtn = new TNInfoWeb(value);
-                FFtn.arFiles = ReadFileAndFolderName(FFtn.strFullPath, 1, true);
+                CurrTNInfo = new TNInfoWeb(value);
+                CurrTNInfo.arFiles = ReadFileAndFolderName(CurrTNInfo.strFullPath, 1, true);
             }
         }
 
@@ -130,7 +130,7 @@ namespace Interop.Office.Core
                 }
             }
             cfgInfo ci = new cfgInfo();
-            ci.strFile = FFtn.compFullPath + "cmp.cfg";
+            ci.strFile = CurrTNInfo.compFullPath + "cmp.cfg";
             if (bLibIsServer) CheckAndDownFile(ci.strFile);
             foreach (DataGridViewRow dvr in dgvPPT.Rows)
             {

@@ -166,10 +166,10 @@ namespace PipeFittings.Tools
 
                 if (dt.Columns.Contains("用户名称"))
                 {
-                    string MousePointerame = dr["用户名称"].ToString().Trim();
-                    if (MousePointerame.Length > 0)
+                    string strUserName = dr["用户名称"].ToString().Trim();
+                    if (strUserName.Length > 0)
                     {
-                        AttUserName = MousePointerame;
+                        AttUserName = strUserName;
                     }
                 }else
                 {

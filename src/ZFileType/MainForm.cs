@@ -327,7 +327,6 @@ namespace ZFileType
 
             if (dgvMain.SelectedCells.Count <= 0) return;
             DataGridViewCell currentCell = dgvMain.SelectedCells[0];
-            int colIndex = currentCell.ColumnIndex;
             var  dataGridViewColumn = dgvMain.Columns[currentCell.ColumnIndex];
             string colName = dataGridViewColumn .Name;
 

@@ -2,7 +2,7 @@
 // add-in on Linux/Mono. This file: the swconst enumerations, holding only the members that the
 // add-in (src/) uses plus the few this stand-in needs itself (swDocDRAWING, the linear dimension
 // type, the component suppression states written in comp: lines, swSelEDGES). Values follow
-// SolidWorks' swconst as far as known; src passes the literal 2 for swSelFACES.
+// SolidWorks' swconst as far as known.
 
 namespace SolidWorks.Interop.swconst
 {
