@@ -73,13 +73,13 @@ namespace Interop.Office.Core
             backMethod bm = new backMethod();
             foreach (FileInfo fi in di.GetFiles())
             {
-                string sex = fi.Extension.ToLower();
-                if (Array.IndexOf(strModelExts, sex) == -1) continue;
+                string ext = fi.Extension.ToLower();
+                if (Array.IndexOf(strModelExts, ext) == -1) continue;
                 bool bEnc = bEncry;
                 if (bOnlyDat)
                 {
                     string[] dats = { fi.FullName + ".tb.dat" };
-                    if (!File.Exists(dats[0])) dats = sex == ".prtdot" ? Directory.GetFiles(di.FullName, "*tb.dat") : new string[0];
+                    if (!File.Exists(dats[0])) dats = ext == ".prtdot" ? Directory.GetFiles(di.FullName, "*tb.dat") : new string[0];
                     if (dats.Length == 0) continue;
                     bEnc = Array.Exists(dats, bm.bAdd2);
                 }

@@ -29,26 +29,26 @@ namespace Interop.Office.Core
             {
                 if (fi.Name.StartsWith("~")) { continue; }
                 if (fi.Name.StartsWith("TreeViewWeb")) { continue; }
-                string sex = fi.Extension.ToLower();
-                if (sex == ".db") { continue; }
-                if (sex == ".xls") { continue; }
-                if (sex == ".xlsx") { continue; }
-                if (sex == ".old") { continue; }
-                if (sex == ".mdpkgs") { continue; }
-                if (sex == ".slddrw") { continue; }
+                string ext = fi.Extension.ToLower();
+                if (ext == ".db") { continue; }
+                if (ext == ".xls") { continue; }
+                if (ext == ".xlsx") { continue; }
+                if (ext == ".old") { continue; }
+                if (ext == ".mdpkgs") { continue; }
+                if (ext == ".slddrw") { continue; }
                 
                 string realname = fi.FullName.Substring(CurrTNInfo.compFullPath.Length);
                 string sqlName = realname.Replace("'", "''");
                 if (bIsBBB | bIsDDD)
                 {
                     //in bbb node and ddd node:
-                    if (sex == ".sldprt") { continue; }
-                    if (sex == ".sldasm") { continue; }
+                    if (ext == ".sldprt") { continue; }
+                    if (ext == ".sldasm") { continue; }
                 }
                 else if (bIsAssFolder)
                 {
                     //show parts and assemblies
-                    if (sex == ".sldprt" || sex == ".sldasm")
+                    if (ext == ".sldprt" || ext == ".sldasm")
                     {
                         strDesc += strPre + "  " + fi.Name + Environment.NewLine;
                     }
