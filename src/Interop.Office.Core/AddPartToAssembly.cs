@@ -1,18 +1,9 @@
-using Interop.Office.Core;
-#region using...
 using System;
-using System.ComponentModel;
 using System.Collections;
 using System.Collections.Specialized;
-using System.IO;
-using System.Data;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
-using System.Management;
 using SolidWorks.Interop.sldworks;
 using SolidWorks.Interop.swconst;
-#endregion
-using Solid = SolidWorks.Interop.sldworks;
 
 namespace Interop.Office.Core
 {
