@@ -192,6 +192,7 @@ namespace Interop.Office.Core.Tests
                 Assert.Same(dgv.Rows[1].Cells[1], Assert.Single(dgv.SelectedCells));
                 TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
                 //已有的列名：插入列、修改列名都提示，表不变
+                string inputName = "L";
                 Timer t = new Timer();
                 t.Interval = 200;
                 t.Tick += delegate
@@ -199,7 +200,7 @@ namespace Interop.Office.Core.Tests
                     foreach (Form f in Application.OpenForms)
                     {
                         ZFileType.InputStr input = f as ZFileType.InputStr;
-                        if (input != null) { input.comboBox1.Text = "L"; input.AcceptButton.PerformClick(); break; }
+                        if (input != null) { input.comboBox1.Text = inputName; input.AcceptButton.PerformClick(); break; }
                     }
                 };
                 t.Start();
@@ -209,6 +210,14 @@ namespace Interop.Office.Core.Tests
                     TestHelper.Call(mf, "插入列ToolStripMenuItem_Click", null, EventArgs.Empty);
                     TestHelper.Call(mf, "修改列名ToolStripMenuItem_Click", null, EventArgs.Empty);
                 }));
+                //在数据列前插入新列：表头和数据一起右移；再删除都为空的列（新列和注册提示列），编辑器不关，数据列留下
+                inputName = "a";
+                dgv.CurrentCell = dgv.Rows[0].Cells["L"];
+                TestHelper.Call(mf, "插入列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("a", dgv.Columns[0].HeaderText);
+                Assert.Equal("23", dgv.Rows[0].Cells[1].Value);
+                TestHelper.Call(mf, "删除每行都为空的列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "L", "规格" }, VisibleHeaders(dgv));
                 t.Stop();
                 //带 Tag 的特定列（是否可见列 true）点两次只加一列；选中末尾的新行删除行，表不变
                 object vis = TestHelper.Get(mf, "trueToolStripMenuItem2");
@@ -219,13 +228,14 @@ namespace Interop.Office.Core.Tests
                 dgv.Rows[dgv.NewRowIndex].Selected = true;
                 TestHelper.Call(mf, "删除行ToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(4, ((DataTable)dgv.DataSource).Rows.Count);
+                TestHelper.Call(mf, "toolStripSave_Click", null, EventArgs.Empty);
             }
             Assert.True(bm.bAdd2(path));
             bool b2 = false;
             DataTable dt = bm.readDatFileToTB(path, ref b2);
             Assert.True(b2);
-            Assert.Equal(3, dt.Columns.Count);
-            Assert.Equal("L\t规格\r\n23\tM10\r\n32\tM8\r\n25\tM12\r\n30\tM6", bm.ChangeTBToString(dt));
+            Assert.Equal(4, dt.Columns.Count);
+            Assert.Equal("L\t规格\tVisible\r\n23\tM10\tTrue\r\n32\tM8\tTrue\r\n25\tM12\tTrue\r\n30\tM6\tTrue", bm.ChangeTBToString(dt));
         }
 
         [Fact]

@@ -54,7 +54,7 @@ namespace ZFileType
             ReBindDGV(dt);
         }
 
-        //绑定表格，注册提示列不显示：打开文件时，以及表的列删除、改名或移动后（Mono 的表格不随之更新）
+        //绑定表格，注册提示列不显示：打开文件时，以及表的列插入、删除、改名或移动后（Mono 的表格不随之更新）
         private void ReBindDGV(DataTable dt)
         {
             this.dgvMain.DataSource = null;
@@ -99,7 +99,7 @@ namespace ZFileType
         }
         private void 删除行ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dgvMain.SelectedRows.Count <= 0 || dgvMain.SelectedRows[0].IsNewRow) return;
+            if (dgvMain.SelectedRows.Count <= 0 || dgvMain.SelectedRows[0].IsNewRow || dgvMain.SelectedRows[0].DataBoundItem == null) return;
             DataGridViewRow currentRow = dgvMain.SelectedRows[0];
             DataRow dataRow = ((DataRowView)currentRow.DataBoundItem).Row;
             dataRow.Table.Rows.Remove(dataRow);
@@ -151,9 +151,10 @@ namespace ZFileType
                     inputStr.Dispose();
                     return;
                 }
+                this.dgvMain.DataSource = null;
                 data.Columns.Add(colName, typeof(string ));
                 data.Columns[data.Columns.Count - 1].SetOrdinal(colIndex);
-                this.dgvMain.DataSource = data;
+                ReBindDGV(data);
                 this.dgvMain.Refresh();
             }
             inputStr.Dispose();
@@ -174,7 +175,7 @@ namespace ZFileType
                 dr["rebuild##"] = text;
             }
              
-            this.dgvMain.DataSource = data;
+            ReBindDGV(data);
             this.dgvMain.Refresh();
         }
         /// <summary>
@@ -209,7 +210,7 @@ namespace ZFileType
                     data.Columns.Add(colName, typeof(string ));
                 }
             }
-            this.dgvMain.DataSource = data;
+            ReBindDGV(data);
             this.dgvMain.Refresh();
         }
         /// <summary>
@@ -234,7 +235,7 @@ namespace ZFileType
             var data = (DataTable)dgvMain.DataSource;
             var tableViewColumn = data.Columns[colIndex];
             tableViewColumn.Caption = tableViewColumn.ColumnName = columnName;
-            dgvMain.DataSource = data;
+            ReBindDGV(data);
             dgvMain.Refresh();
         }
         private void 设置此列的属性为加入到零件属性中ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -255,7 +256,7 @@ namespace ZFileType
             var data = (DataTable)dgvMain.DataSource;
             var tableViewColumn = data.Columns[colIndex];
             tableViewColumn.Caption = tableViewColumn.ColumnName = columnName;
-            dgvMain.DataSource = data;
+            ReBindDGV(data);
             dgvMain.Refresh();
         }
         /// <summary>
@@ -353,6 +354,8 @@ namespace ZFileType
         private void 删除每行都为空的列ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dgvMain.CurrentCell = null;
+            var currentTableData = (DataTable)dgvMain.DataSource;
+            var delNames = new List<string>();
             for (int colIndex = dgvMain.Columns.Count - 1; colIndex >=0; colIndex--)
             {
                 DataGridViewColumn dataGridViewColumn = dgvMain.Columns[colIndex];
@@ -368,12 +371,12 @@ namespace ZFileType
                 }
                 if(noDataInthisColumn)
                 {
-                    dgvMain.Columns.Remove(dataGridViewColumn);
-                    var currentTableData = (DataTable)dgvMain.DataSource;
-                    currentTableData.Columns.Remove(dataGridViewColumn.Name);
+                    delNames.Add(dataGridViewColumn.Name);
                 }
             }
-            ReBindDGV((DataTable)dgvMain.DataSource);
+            dgvMain.DataSource = null;
+            foreach (string name in delNames) currentTableData.Columns.Remove(name);
+            ReBindDGV(currentTableData);
         }
         #endregion    //菜单
 
