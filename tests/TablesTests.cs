@@ -133,10 +133,13 @@ namespace Interop.Office.Core.Tests
                 TestHelper.Call(frm, "插入新列ToolStripMenuItem_Click", null, EventArgs.Empty);
                 dgv.CurrentCell = dgv.Rows[0].Cells["L"];
                 Assert.Equal(new[] { "此列名已经存在,无法插入!" }, TestHelper.WithAlerts(() => TestHelper.Call(frm, "插入新列ToolStripMenuItem_Click", null, EventArgs.Empty)));
+                //设为属性列后表格即显示新列名（表头不带#），在此列上替换
+                TestHelper.Call(frm, "设为属性列ToolStripMenuItem_Click", null, EventArgs.Empty);
+                dgv.CurrentCell = dgv.Rows[0].Cells["#L"];
                 TestHelper.WithAlerts(() =>
                 {
                     TestHelper.Call(frm, "把列的值字符串替换ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    TestHelper.PumpUntil(() => "35".Equals(dgv.Rows[1].Cells["L"].Value));
+                    TestHelper.PumpUntil(() => "35".Equals(dgv.Rows[1].Cells["#L"].Value));
                 });
                 t.Stop();
                 dgv.CurrentCell = dgv.Rows[0].Cells["d1"];
@@ -152,12 +155,12 @@ namespace Interop.Office.Core.Tests
                 bool b2 = true;
                 DataTable dt = bm.readDatFileToTB(Tbdat(frm), ref b2);
                 Assert.False(b2);
-                Assert.Equal("规格\tL\t备注##\r\nM12\t35\ty", bm.ChangeTBToString(dt));
+                Assert.Equal("规格\t#L\t备注##\r\nM12\t35\ty", bm.ChangeTBToString(dt));
                 //保存后改的值：切到尺寸表再切回来还在
-                ((DataTable)dgv.DataSource).Rows[0]["L"] = "40";
+                ((DataTable)dgv.DataSource).Rows[0]["#L"] = "40";
                 TestHelper.Call(frm, "TableChangeToolbtn_Click", new ToolStripMenuItem(), EventArgs.Empty);
                 TestHelper.Call(frm, "TableChangeToolbtn_Click", new ToolStripMenuItem(), EventArgs.Empty);
-                Assert.Equal("40", ((DataTable)dgv.DataSource).Rows[0]["L"]);
+                Assert.Equal("40", ((DataTable)dgv.DataSource).Rows[0]["#L"]);
             }
         }
 

@@ -120,7 +120,7 @@ namespace Interop.Office.Core
                         DataTable dt = (DataTable)this.dgvMain.DataSource;
                         DataColumn column = dt.Columns[currentColIdx];
                         column.Caption = column.ColumnName = name2;
-                        this.dgvMain.DataSource = dt;
+                        this.ReBindDGV(dt);
                         this.dgvMain.Refresh();
                     }
                     else
@@ -163,7 +163,7 @@ namespace Interop.Office.Core
                     DataTable dt = (DataTable)this.dgvMain.DataSource;
                     DataColumn column = dt.Columns[currentColIdx];
                     column.Caption = column.ColumnName = newName;
-                    this.dgvMain.DataSource = dt;
+                    this.ReBindDGV(dt);
                     this.dgvMain.Refresh();
                     if ((this.dtDim != null) && this.dtDim.Columns.Contains("colname"))
                     {

@@ -722,7 +722,7 @@ namespace Interop.Office.Core
             {
                 dr["rebuild##"] = colvalue;
             }
-            this.dgvMain.DataSource = tb;
+            this.ReBindDGV(tb);
             this.dgvMain.Refresh();
         }
     }
